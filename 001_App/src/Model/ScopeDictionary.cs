@@ -1,0 +1,11 @@
+using System.Collections;
+
+namespace App.Model
+{
+	public class ScopeDictionary : DictionaryBase
+	{
+		public ScopeDictionary()
+		{
+		}
+	}
+}

@@ -1,0 +1,9 @@
+using App.Services;
+
+namespace App.Model
+{
+	/// <summary>
+	/// delegate that defines event handler
+	/// </summary>
+	public delegate void ItemChangedHandler(object sender, TextEventArgs e);	
+}

@@ -1,0 +1,56 @@
+using TalriNor.Serialize;
+using App.Model;
+using _;
+
+namespace App.Services
+{
+	/// <summary>
+	/// Represents a role in a database.
+	/// </summary>
+	public class DatabaseRole : DatabaseObject, ITargeted
+	{
+		#region Private Members
+		private bool isAppRole;
+		private OrderedCollection members;
+		#endregion
+
+		#region Constructor
+		public DatabaseRole(string name, DatabaseContext db, bool isAppRole)
+		{
+			this.Name = name;
+			this.Database = db;
+			this.isAppRole = isAppRole;
+		}
+		#endregion
+
+		#region Serialization
+		public DatabaseRole(Role serializedRole, DatabaseContext db) 
+		{
+			this.Name = serializedRole.__n268afb0c3b29dc988a4c612e();
+			this.Owner = serializedRole.__ne554ae715cc622004e063451();
+			this.Database = db;
+			
+			// Only the application-role flag is restored; members are not read from the snapshot.
+			this.isAppRole = serializedRole.__n2bab8db0bef9d207a299fa15();
+		}
+		
+		#endregion
+
+		/// <summary>
+		/// A fixed list of role strings supplied by Handlers.
+		/// </summary>
+		private readonly static string[] RoleString = new string[]
+			{
+				Handlers.dtl(),
+				Handlers.dtm(),
+				Handlers.dtn(),
+				Handlers.dto(),
+				Handlers.dtp(),
+				Handlers.dtq(),
+				Handlers.dtr(),
+				Handlers.dts(),
+				Handlers.dtt(),
+				Handlers.dtu()
+			};
+	}
+}

@@ -1,0 +1,68 @@
+using App.Model;
+using TalriNor.Serialize;
+
+namespace App.Services
+{
+	public partial class IndexConstraint : ColumnConstraint, IDescriptor
+	{
+		/// <summary>
+		/// ObjectName is left unset, and the column lists stay null until they are filled
+		/// elsewhere.
+		/// </summary>
+		public IndexConstraint(DatabaseContext context, DatabaseInfo table, string alias, bool isClustered)
+		{
+			this.Alias = alias;
+			base.SchemaName = table.SchemaName;
+			this.Context = context;
+			this.isClustered = isClustered;
+			this.TableName = table.ObjectName;
+		}
+
+		/// <summary>
+		/// The alias falls back to the object name when it is null. Column names and their sort
+		/// flags are kept in parallel lists in matching order.
+		/// </summary>
+		public IndexConstraint(Constraint constraint, DatabaseContext context)
+		{
+			base.ObjectName = constraint.__n268afb0c3b29dc988a4c612e();
+			base.SchemaName = constraint.__ne554ae715cc622004e063451();
+			this.Context = context;
+			if (constraint.__n6a0668085fd3ae2619d10970() != null)
+			{
+				this.Alias = constraint.__n6a0668085fd3ae2619d10970();
+			}
+			else
+			{
+				this.Alias = constraint.__n268afb0c3b29dc988a4c612e();
+			}
+			this.Definition = constraint.__n27e2a5ac75b819e1ba68cc0a();
+			this.TableName = constraint.__ne8d07e2dffa3e9a0cb1f7473();
+			this.ColumnName = constraint.__n1399039325519ed8cd5571bf();
+			this.isClustered = constraint.__n5d2e278e62e656367f5e4654();
+			this.sortOrders = new ConstraintList();
+			this.columns = new KeyColumnList();
+			foreach (string column in constraint.__na454ddbb6265d921ecbc9f42())
+			{
+				this.columns.Add(column);
+			}
+			foreach (bool sortOrder in constraint.__nea76a4e4d0def067d06104d5())
+			{
+				this.sortOrders.Add(sortOrder);
+			}
+		}
+
+		private bool isPadded;
+
+		private bool ignoreDuplicates;
+
+		private KeyColumnList columns;
+
+		private ConstraintList sortOrders;
+
+		private bool isClustered;
+
+		private Band headerBand;
+
+		private Band footerBand;
+	}
+}

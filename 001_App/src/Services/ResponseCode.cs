@@ -1,0 +1,18 @@
+using App.Model;
+
+namespace App.Services
+{
+	#region ctrl tech level
+	/// <summary>
+	/// Values run 204 to 207 but are declared out of order, so compare by value, not by declaration
+	/// order.
+	/// </summary>
+	public enum ResponseCode
+	{
+		Code205	= 205,
+		Code204	= 204,
+		Code206	= 206,
+		Code207	= 207
+	}
+	#endregion
+}
