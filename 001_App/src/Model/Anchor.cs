@@ -7,6 +7,7 @@ namespace App.Model
 	{
 		Start	= 0,
 		Center	= 1,
-		End	= 2
+		End	= 2,
+		None	= 3
 	}
 }

@@ -9,6 +9,8 @@ namespace App.Model
 		Band1	= 1,
 		Band2	= 2,
 		Band3	= 3,
-		Band4	= 4
+		Band4	= 4,
+		Upper	= 5,
+		Lower	= 6
 	}
 }

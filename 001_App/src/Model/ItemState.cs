@@ -7,6 +7,9 @@ namespace App.Model
 	{
 		Pending		= 0,
 		Active		= 1,
-		Closed		= 2
+		Closed		= 2,
+		Simple		= 3,
+		Regex		= 4,
+		Like		= 5
 	}
 }

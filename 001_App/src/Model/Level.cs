@@ -11,6 +11,7 @@ namespace App.Model
 		Level3	= 3,
 		Level4	= 4,
 		Level5	= 5,
-		Level6	= 6
+		Level6	= 6,
+		None	= 7
 	}
 }

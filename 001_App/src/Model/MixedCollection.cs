@@ -6,7 +6,7 @@ namespace App.Model
 	/// Keeps a Hashtable and a SortedList side by side. Enumeration walks the Hashtable, so the
 	/// order is not defined.
 	/// </summary>
-	public class MixedCollection : IEnumerable
+	public partial class MixedCollection : IEnumerable
 	{
 		public MixedCollection()
 		{

@@ -48,6 +48,7 @@ namespace App.Model
 		/// <summary>
 		/// temporary table added to catalog, not in DB anymore
 		/// </summary>
-		Flag1024		= 1024
+		Flag1024		= 1024,
+		Current		= 2048
 	}	
 }

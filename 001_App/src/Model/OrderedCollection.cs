@@ -7,7 +7,7 @@ namespace App.Model
 	/// Backed by a ListDictionary, so enumeration follows insertion order. Lookups are linear,
 	/// which suits small sets.
 	/// </summary>
-	public class OrderedCollection : IEnumerable
+	public partial class OrderedCollection : IEnumerable
 	{
 		public OrderedCollection()
 		{

@@ -20,6 +20,7 @@ namespace App.Model
 		/// <summary>
 		/// 11
 		/// </summary>
-		Best	= 3
+		Best	= 3,
+		ConnectionString	= 4
 	}
 }

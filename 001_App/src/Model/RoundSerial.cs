@@ -24,6 +24,22 @@ ScriptWriter
 		Output = output_;
 		Project = project_;
 	}
+
+	/// <summary>
+	/// Writes the header, one item for each node of the descriptor, then the footer.
+	/// </summary>
+	public void Write( StreamWriter writer_ )
+	{
+		Writer = writer_;
+		WriteHeader();
+		int index = 0;
+		foreach( MixedCollection nodes in new MixedCollection[] { Output.Tables, Output.Views, Output.DatabaseObjects,
+			Output.Schemas, Output.Triggers, Output.Parameters, Output.Constraints, Output.UserTypes, Output.DefaultPermissions } )
+			foreach( PermissionSet item in nodes )
+				WriteItem( item, GetLine( index++ ) );
+		WriteFooter();
+		Writer.Flush();
+	}
 }
 
 }

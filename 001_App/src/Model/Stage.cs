@@ -11,6 +11,8 @@ namespace App.Model
 		Stage3		= 3,
 		Stage4		= 4,
 		Stage5		= 5,
-		Stage6		= 6
+		Stage6		= 6,
+		Grant		= 7,
+		GrantWithOption	= 8
 	}	
 }

@@ -8,6 +8,7 @@ namespace App.Model
 		Tier0		= 0,
 		Tier1		= 1,
 		Tier2		= 2,
-		Tier3		= 3
+		Tier3		= 3,
+		None		= 4
 	}	
 }

@@ -24,6 +24,8 @@ namespace App.Model
 		/// <summary>
 		/// drop statement
 		/// </summary>
-		Zone4	= 4
+		Zone4	= 4,
+		Source	= 5,
+		Both	= 6
 	}
 }

@@ -5,7 +5,7 @@ namespace App.Services
 	/// <summary>
 	/// Represents a full-text catalog in a database.
 	/// </summary>
-	public class CatalogItem : DatabaseObject
+	public partial class CatalogItem : DatabaseObject
 	{			
 		public bool isSystemCatalog;
 		public bool isEncrypted;

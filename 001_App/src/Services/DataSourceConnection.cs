@@ -23,8 +23,8 @@ namespace App.Services
 			: base(resource)
 		{
 			connectionString = resource.ConnectionString;			
-			connection = InstallInfo.Instance.GetIDbConnection(connectionString);
-			command = InstallInfo.Instance.GetIDbCommand(string.Empty, connection);
+			connection = InstallInfo.Instance.CreateConnection(connectionString);
+			command = InstallInfo.Instance.CreateCommand(string.Empty, connection);
 			command.CommandTimeout = ServerOptions.Instance.CommandTimeout;
 		}
 		#endregion Constructors

@@ -9,7 +9,7 @@ namespace App.Services
 	/// <summary>
 	/// This is the database object.
 	/// </summary>
-	public class DatabaseContext : DatabaseObject
+	public partial class DatabaseContext : DatabaseObject
 	{
 		/// <summary>
 		/// A constant version code kept with the database model.

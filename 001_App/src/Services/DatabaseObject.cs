@@ -15,7 +15,7 @@ namespace App.Services
 			this.properties = new ListDictionary();
 		}
 
-		public abstract Item Dependencies { get; }
+		public abstract OrderedCollection Dependencies { get; set; }
 
 		public abstract bool IsSystemObject { get; }
 

@@ -7,7 +7,7 @@ namespace App.Services
 	/// <summary>
 	/// Represents a role in a database.
 	/// </summary>
-	public class DatabaseRole : DatabaseObject, ITargeted
+	public partial class DatabaseRole : DatabaseObject, ITargeted
 	{
 		#region Private Members
 		private bool isAppRole;

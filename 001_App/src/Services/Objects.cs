@@ -8,7 +8,7 @@ namespace App.Services
 	/// <summary>
 	/// Represents a synonym in a database.
 	/// </summary>
-	public class Synonym : DatabaseObject, ITargeted
+	public partial class Synonym : DatabaseObject, ITargeted
 	{
 		private string baseObjectName;
 		private string baseSchemaName;

@@ -12,7 +12,12 @@ namespace App.Services
 		Code205	= 205,
 		Code204	= 204,
 		Code206	= 206,
-		Code207	= 207
+		Code207	= 207,
+		// SQL Server protection types: 204 grant with grant, 205 grant, 206 deny.
+		GrantWithGrant	= Code204,
+		Grant	= Code205,
+		Deny	= Code206,
+		Revoke	= Code207
 	}
 	#endregion
 }

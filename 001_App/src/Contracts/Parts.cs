@@ -1,0 +1,105 @@
+using System.Collections;
+using App.Model;
+using App.Services;
+
+namespace App.Contracts
+{
+	public partial class PermissionSet
+	{
+		public Anchor Alignment { get => anchor; set => anchor = value; }
+
+		/// <summary>
+		/// Pairs a source and a target object; the node takes its name from whichever side exists,
+		/// the source first.
+		/// </summary>
+		protected void Initialize(DatabaseObject primary, DatabaseObject secondary)
+		{
+			primaryObject = primary;
+			secondaryObject = secondary;
+			target = secondary;
+			spec = new DenySpec();
+			DatabaseObject named = primary ?? secondary;
+			if (named != null)
+			{
+				Name = named.Name;
+				SchemaName = named.SchemaName;
+			}
+		}
+
+		/// <summary>
+		/// Pairs the objects of two collections by name: each source object with its namesake or
+		/// null, then each target object that has no source.
+		/// </summary>
+		protected static ArrayList Pair(OrderedCollection source, OrderedCollection target)
+		{
+			ArrayList pairs = new ArrayList();
+			foreach (SchemaObject item in source)
+				pairs.Add(new object[] { item, target[item.Name] });
+			foreach (SchemaObject item in target)
+				if (source[item.Name] == null)
+					pairs.Add(new object[] { null, item });
+			return pairs;
+		}
+	}
+
+	public partial class PermissionDescriptor
+	{
+		public DatabaseObject SourceDatabase { get; set; }
+		public DatabaseObject TargetDatabase { get; set; }
+		public MixedCollection DefaultPermissions => rolePermissions;
+		public MixedCollection Parameters => functionPermissions;
+		public MixedCollection Constraints => procedurePermissions;
+		public MixedCollection Tables => tablePermissions;
+		public MixedCollection Views => viewPermissions;
+		public MixedCollection DatabaseObjects => columnPermissions;
+		public MixedCollection Triggers => userPermissions;
+		public MixedCollection UserTypes => typePermissions;
+		public MixedCollection Schemas => schemaPermissions;
+	}
+
+	public partial class SchemaNode
+	{
+		public OrderedCollection Indexes { get => indexes; set => indexes = value; }
+		public OrderedCollection Columns { get => columns; set => columns = value; }
+
+		/// <summary>
+		/// One index node per index name and one trigger node per trigger name of the two views.
+		/// </summary>
+		private void Load(DatabaseView source, DatabaseView target)
+		{
+			Initialize(source, target);
+			foreach (object[] pair in Pair(source.Indexes, target.Indexes))
+				Indexes.AddObject(new TextNode((TableIndex)pair[0], (TableIndex)pair[1]));
+			foreach (object[] pair in Pair(source.Triggers, target.Triggers))
+				Columns.AddObject(new ColumnNode((TriggerObject)pair[0], (TriggerObject)pair[1]));
+		}
+	}
+
+	public partial class DatabaseObjectNode
+	{
+		public OrderedCollection SourceOnly { get => sourceOnly; set => sourceOnly = value; }
+		public OrderedCollection TargetOnly { get => targetOnly; set => targetOnly = value; }
+		public OrderedCollection Different { get => different; set => different = value; }
+		public OrderedCollection Identical { get => identical; set => identical = value; }
+
+		/// <summary>
+		/// Sorts the columns of the two tables by name; a pair is identical when type and size agree.
+		/// </summary>
+		private void Load(DatabaseInfo source, DatabaseInfo target)
+		{
+			Initialize(source, target);
+			foreach (object[] pair in Pair(source.Columns, target.Columns))
+			{
+				if (pair[1] == null)
+					SourceOnly.AddObject(pair[0]);
+				else if (pair[0] == null)
+					TargetOnly.AddObject(pair[1]);
+				else if (((ColumnObject)pair[0]).SameAs((ColumnObject)pair[1]))
+					Identical.AddObject(pair[0]);
+				else
+					Different.AddObject(pair[0]);
+			}
+			isLoaded = true;
+		}
+	}
+}
