@@ -23,6 +23,8 @@ FileLogger
 		}
 		// AppendText keeps what the file already holds and writes after it.
 		writer = File.AppendText( LogPath );
+		// Each line reaches the file at once; nothing else flushes or closes the writer.
+		writer.AutoFlush = true;
 		writer.WriteLine( DateTime.Now.ToString( Handlers.LogDateFormat() ) );
 	}
 
