@@ -12,6 +12,7 @@ namespace App.Editor
         Hot = 0,
         Warm = 1,
         Cold = 2,
+        DBGridInputData = 3,
     }
 
     /// <summary>
