@@ -4,6 +4,8 @@ using System.Reflection;
 using App.Model;
 using App.Services;
 
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 static class H
 {
 	public static DatabaseContext Db(byte version = 9) => new DatabaseContext(version, "Shop", new ScriptWrapper(new ServerEntry()));
