@@ -1,7 +1,7 @@
 namespace App.Model
 {
 	/// <summary>
-	/// The four values fit in two bits, as the binary comments show, from 00 to 11.
+	/// The first four values fit in two bits, as the binary comments show, from 00 to 11.
 	/// </summary>
 	public enum Quality	
 	{
