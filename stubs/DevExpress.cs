@@ -29,16 +29,14 @@ namespace DevExpress.XtraBars
 
 	public enum BarItemVisibility
 	{
-		Always,
-		Never
+		Never = 1
 	}
 
 	/// <summary>
-	/// A command on a bar; it keeps its caption and visibility.
+	/// A command on a bar; it keeps its visibility.
 	/// </summary>
 	public class BarItem : Component
 	{
-		public string Caption;
 		public BarItemVisibility Visibility { get; set; }
 	}
 
@@ -71,7 +69,8 @@ namespace DevExpress.XtraBars
 				if (down == value)
 					return;
 				down = value;
-				DownChanged?.Invoke(this, new ItemClickEventArgs(this));
+				if (DownChanged != null)
+					DownChanged(this, new ItemClickEventArgs(this));
 			}
 		}
 	}

@@ -16,8 +16,9 @@ namespace Compona.SourceCode
 			get { return text; }
 			set
 			{
-				text = value ?? string.Empty;
-				Changed?.Invoke(this, EventArgs.Empty);
+				text = value == null ? string.Empty : value;
+				if (Changed != null)
+					Changed(this, EventArgs.Empty);
 			}
 		}
 	}
@@ -39,14 +40,16 @@ namespace Compona.Windows.Forms
 			Multiline = true;
 			ScrollBars = ScrollBars.Both;
 			WordWrap = false;
-			document.Changed += (sender, e) =>
-			{
-				if (base.Text != document.Text)
-					base.Text = document.Text;
-			};
+			document.Changed += new EventHandler(Document_Changed);
 		}
 
-		public SyntaxDocument Document => document;
+		private void Document_Changed(object sender, EventArgs e)
+		{
+			if (base.Text != document.Text)
+				base.Text = document.Text;
+		}
+
+		public SyntaxDocument Document { get { return document; } }
 
 		protected override void OnTextChanged(EventArgs e)
 		{

@@ -14,11 +14,11 @@ public class BuildAndCompareTests
 	public void ObjectsBuiltInCode()
 	{
 		Assert.Equal("eje", Assert.Throws<ArgumentNullException>(() => new DatabaseContext(9, "db", null)).ParamName);
-		DatabaseContext db = H.Db();
-		Assert.Equal(50, H.Get(new TableColumn("a", db, "dnz", 100, false), "Size"));
-		Assert.Equal(50, H.Get(new TableColumn("a", db, "dnx", 100, false), "Size"));
-		Assert.Equal(-1, H.Get(new TableColumn("a", db, "dnx", -1, false), "Size"));
-		Assert.Equal(100, H.Get(new TableColumn("a", db, "nchar2", 100, false), "Size"));
+		DatabaseContext db = TestHelpers.Db();
+		Assert.Equal(50, TestHelpers.Get(new TableColumn("a", db, "dnz", 100, false), "Size"));
+		Assert.Equal(50, TestHelpers.Get(new TableColumn("a", db, "dnx", 100, false), "Size"));
+		Assert.Equal(-1, TestHelpers.Get(new TableColumn("a", db, "dnx", -1, false), "Size"));
+		Assert.Equal(100, TestHelpers.Get(new TableColumn("a", db, "nchar2", 100, false), "Size"));
 
 		TableColumn column = new TableColumn("Id", "sales", db, "int", 4, 0, 0, false, null) { TableName = "Orders" };
 		CheckConstraint check = new CheckConstraint(db, column, "Id > 0", "ck");
@@ -29,42 +29,42 @@ public class BuildAndCompareTests
 		DatabaseInfo table = new DatabaseInfo { Name = "Orders", SchemaName = "sales" };
 		ForeignKeyConstraint key = new ForeignKeyConstraint(db, table, "pk");
 		Assert.Equal("enp", key.ObjectName);
-		Assert.True((bool)H.Get(key, "isClustered"));
+		Assert.True((bool)TestHelpers.Get(key, "isClustered"));
 		UniqueConstraint reference = new UniqueConstraint(db, table, new DatabaseInfo { Name = "Customers", SchemaName = "crm" }, "fk");
 		Assert.Equal("crm", reference.ReferencedSchema);
 		Assert.Equal("Customers", reference.ReferencedTable);
 
 		DatabaseUser bob = new DatabaseUser("bob", db, null, true);
 		Assert.Equal("bob", bob.Login);
-		Assert.True((bool)H.Get(bob, "isLoginless"));
+		Assert.True((bool)TestHelpers.Get(bob, "isLoginless"));
 		ObjectPrivilege self = new ObjectPrivilege(bob, ErrorCode.Code195, ResponseCode.GrantWithGrant, 3, "bob");
-		Assert.Equal(8, H.Get(self, "grantMask"));
-		Assert.Equal(0, H.Get(self, "denyMask"));
-		Assert.True((bool)H.Get(self, "withGrantOption"));
-		Assert.True((bool)H.Get(self, "isSelfGrant"));
+		Assert.Equal(8, TestHelpers.Get(self, "grantMask"));
+		Assert.Equal(0, TestHelpers.Get(self, "denyMask"));
+		Assert.True((bool)TestHelpers.Get(self, "withGrantOption"));
+		Assert.True((bool)TestHelpers.Get(self, "isSelfGrant"));
 		Assert.Equal("Code195dwjbob", self.Name);
 		ObjectPrivilege grant = new ObjectPrivilege(table, ErrorCode.Code195, ResponseCode.Grant, "bob");
-		Assert.Equal(1, H.Get(grant, "grantMask"));
-		Assert.False((bool)H.Get(grant, "withGrantOption"));
-		Assert.False((bool)H.Get(grant, "isSelfGrant"));
-		Assert.Equal(1, H.Get(new ObjectPrivilege(table, ErrorCode.Code26, ResponseCode.Deny, 0, "x"), "denyMask"));
-		Assert.Equal(4, H.Get(new ObjectPrivilege(table, ErrorCode.Code26, ResponseCode.Revoke, 2, "x"), "revokeMask"));
+		Assert.Equal(1, TestHelpers.Get(grant, "grantMask"));
+		Assert.False((bool)TestHelpers.Get(grant, "withGrantOption"));
+		Assert.False((bool)TestHelpers.Get(grant, "isSelfGrant"));
+		Assert.Equal(1, TestHelpers.Get(new ObjectPrivilege(table, ErrorCode.Code26, ResponseCode.Deny, 0, "x"), "denyMask"));
+		Assert.Equal(4, TestHelpers.Get(new ObjectPrivilege(table, ErrorCode.Code26, ResponseCode.Revoke, 2, "x"), "revokeMask"));
 		ObjectPrivilege masks = new ObjectPrivilege(table, ErrorCode.Code26, 5, 6, "x");
-		Assert.Equal(1, H.Get(masks, "grantMask"));
-		Assert.Equal(6, H.Get(masks, "denyMask"));
+		Assert.Equal(1, TestHelpers.Get(masks, "grantMask"));
+		Assert.Equal(6, TestHelpers.Get(masks, "denyMask"));
 		Assert.Equal("Code26dwjx", masks.Name);
 
 		ExtendedProperty described = new ExtendedProperty("desc", "text", column);
-		Assert.Equal("dyr", H.Get(described, "levelType"));
+		Assert.Equal("dyr", TestHelpers.Get(described, "levelType"));
 		Assert.Equal("Iddwjdwjdesc", described.Name);
-		Assert.Equal("given", H.Get(new ExtendedProperty("desc", "text", column, "given"), "levelType"));
-		Assert.Equal("djq", H.Get(new ExtendedProperty("desc", 1, new DatabaseView("V", "dbo", db)), "levelType"));
+		Assert.Equal("given", TestHelpers.Get(new ExtendedProperty("desc", "text", column, "given"), "levelType"));
+		Assert.Equal("djq", TestHelpers.Get(new ExtendedProperty("desc", 1, new DatabaseView("V", "dbo", db)), "levelType"));
 	}
 
 	[Fact]
 	public void NodesPairSourceAndTarget()
 	{
-		DatabaseContext db = H.Db();
+		DatabaseContext db = TestHelpers.Db();
 		DatabaseRole source = new DatabaseRole("readers", db, false);
 		DatabaseRole target = new DatabaseRole("readers", db, false);
 		TableNode node = new TableNode(source, target);
@@ -78,7 +78,7 @@ public class BuildAndCompareTests
 	[Fact]
 	public void TableNodeSortsColumnsIntoFourGroups()
 	{
-		DatabaseContext db = H.Db();
+		DatabaseContext db = TestHelpers.Db();
 		DatabaseInfo source = new DatabaseInfo { Name = "T" };
 		DatabaseInfo target = new DatabaseInfo { Name = "T" };
 		source.Columns.AddObject(new TableColumn("Same", db, "int", 4, false));
@@ -100,12 +100,12 @@ public class BuildAndCompareTests
 	[Fact]
 	public void SchemaNodePairsIndexesAndTriggersOfTwoViews()
 	{
-		DatabaseContext db = H.Db();
+		DatabaseContext db = TestHelpers.Db();
 		DatabaseView source = new DatabaseView(new View { Name = "V", Indexes = new[] { new Index { Name = "a" }, new Index { Name = "b" } }, Triggers = new[] { new Trigger { Name = "t" } } }, db);
 		DatabaseView target = new DatabaseView(new View { Name = "V", Indexes = new[] { new Index { Name = "b" }, new Index { Name = "c" } } }, db);
 		SchemaNode node = new SchemaNode(source, target);
 		Assert.Equal("V", node.Name);
-		Assert.Equal(3, H.List(node.Indexes).Count);
+		Assert.Equal(3, TestHelpers.List(node.Indexes).Count);
 		Assert.Same(target.Indexes["b"], ((TextNode)node.Indexes["b"]).target);
 		Assert.Null(((TextNode)node.Indexes["a"]).target);
 		Assert.IsType<ColumnNode>(node.Columns["t"]);
@@ -114,7 +114,7 @@ public class BuildAndCompareTests
 	[Fact]
 	public void DescriptorCloneWrapsEntriesAndSharesDatabases()
 	{
-		DatabaseContext source = H.Db(), target = H.Db();
+		DatabaseContext source = TestHelpers.Db(), target = TestHelpers.Db();
 		PermissionDescriptor descriptor = new PermissionDescriptor(source, target);
 		DefaultPermission permission = new DefaultPermission(new DefaultConstraint2("d", "dbo", source), null);
 		descriptor.DefaultPermissions.AddEntry(permission);
@@ -122,37 +122,37 @@ public class BuildAndCompareTests
 		PermissionDescriptor clone = (PermissionDescriptor)descriptor.Clone();
 		Assert.Same(source, clone.SourceDatabase);
 		Assert.Same(target, clone.TargetDatabase);
-		object copied = Assert.Single(H.List(clone.DefaultPermissions));
+		object copied = Assert.Single(TestHelpers.List(clone.DefaultPermissions));
 		Assert.IsType<PermissionWrapper>(copied);
-		Assert.Same(permission, H.Get(copied, "inner"));
-		Assert.IsType<PermissionWrapper>(Assert.Single(H.List(clone.Tables)));
+		Assert.Same(permission, TestHelpers.Get(copied, "inner"));
+		Assert.IsType<PermissionWrapper>(Assert.Single(TestHelpers.List(clone.Tables)));
 		Assert.Empty(clone.Views);
 	}
 
 	[Fact]
 	public void ScriptItemsCarryTitleHeaderAndPart()
 	{
-		DatabaseContext db = H.Db();
+		DatabaseContext db = TestHelpers.Db();
 		TableColumn column = new TableColumn("Id", "sales", db, "int", 4, 0, 0, false, null) { TableName = "Orders", Definition = "int not null" };
 		TableNode owner = new TableNode(new DatabaseRole("r", db, false), null) { SchemaName = "sales" };
-		Func<ScriptItem, object> title = item => H.Get(item, "title");
+		Func<ScriptItem, object> title = item => TestHelpers.Get(item, "title");
 		GrantScriptItem grant = new GrantScriptItem(column, owner, true);
 		Assert.Equal("GrantPrefix[Orders]NameSeparator[Id]GrantSuffix", title(grant));
 		Assert.Equal(Phase.Phase5, grant.Part);
 		Assert.Equal("RevokePrefix[Orders]NameSeparator[Id]RevokeSuffix", title(new GrantScriptItem(column, owner, false)));
 		RoutineScriptItem routine = new RoutineScriptItem(owner, "body");
 		Assert.Equal("RoutinePrefixsales.rRoutineSuffix", title(routine));
-		Assert.Equal("RoutineHeaderStartrRoutineHeaderMiddlebodyRoutineHeaderEnd", H.Get(routine, "Header"));
+		Assert.Equal("RoutineHeaderStartrRoutineHeaderMiddlebodyRoutineHeaderEnd", TestHelpers.Get(routine, "Header"));
 		Assert.Equal(Phase.Phase2, routine.Part);
 		ConstraintScriptItem constraint = new ConstraintScriptItem(column, owner);
 		Assert.Equal("ConstraintPrefixIdConstraintSeparatorint not null", title(constraint));
 		Assert.Equal(Phase.Phase3, constraint.Part);
 		FieldScriptItem trigger = new FieldScriptItem(new TriggerNode(new DatabaseUser("u", db, "u", true), null));
 		Assert.Equal("TriggerPrefixuFieldSuffix", title(trigger));
-		Assert.Equal("TriggerHeader", H.Get(trigger, "Header"));
+		Assert.Equal("TriggerHeader", TestHelpers.Get(trigger, "Header"));
 		FieldScriptItem field = new FieldScriptItem(owner);
 		Assert.Equal("TablePrefixrFieldSuffix", title(field));
-		Assert.Equal("TableHeaderStart" + owner + "TableHeaderEnd", H.Get(field, "Header"));
+		Assert.Equal("TableHeaderStart" + owner + "TableHeaderEnd", TestHelpers.Get(field, "Header"));
 		Assert.Equal(Phase.Phase1, field.Part);
 		ObjectScriptItem item = new ObjectScriptItem(column, owner);
 		Assert.Equal("salesObjectSeparatorIdObjectSuffix", title(item));
@@ -165,7 +165,7 @@ public class BuildAndCompareTests
 	[Fact]
 	public void WritersWriteHeaderItemsAndFooter()
 	{
-		DatabaseContext db = H.Db();
+		DatabaseContext db = TestHelpers.Db();
 		PermissionDescriptor descriptor = new PermissionDescriptor(db, db);
 		descriptor.Tables.AddEntry(new TableNode(new DatabaseRole("a<b", db, false), null));
 		descriptor.Views.AddEntry(new ViewNode(new ValidationRule("rule", "dbo", db), null));

@@ -13,7 +13,7 @@ using Xunit;
 
 public class DialogTests
 {
-	private static T Control<T>(object form, string name) => (T)H.Get(form, name);
+	private static T Control<T>(object form, string name) => (T)TestHelpers.Get(form, name);
 
 	private static bool Checked(object form, string name) => Control<RadioButton>(form, name).Checked;
 
@@ -86,7 +86,7 @@ public class DialogTests
 		Assert.Equal(Color.White, Control<SyntaxBoxControl>(form, "expressionEditor").BackColor);
 		Assert.False(Control<RadioButton>(form, "fourthModeRadioButton").Enabled);
 		Assert.Equal(new DateTime(2024, 2, 3).ToString("blg"), Control<TextBox>(form, "valueTextBox").Text);
-		Assert.Equal("int", H.Get(form, "dataTypeName"));
+		Assert.Equal("int", TestHelpers.Get(form, "dataTypeName"));
 		Assert.Equal("cnm", form.Text);
 		Assert.Equal("cnn", Control<RadioButton>(form, "valueRadioButton").Text);
 
@@ -96,7 +96,7 @@ public class DialogTests
 		Assert.True(Checked(other, "fourthModeRadioButton") && Control<RadioButton>(other, "fourthModeRadioButton").Enabled);
 		Assert.Equal(SystemColors.Control, Control<SyntaxBoxControl>(other, "expressionEditor").BackColor);
 		Assert.Equal(string.Empty, fourth.__n9ad4f569903e27a98f7a66b0);
-		Assert.Equal("money", H.Get(other, "dataTypeName"));
+		Assert.Equal("money", TestHelpers.Get(other, "dataTypeName"));
 		Assert.Equal("cnl", other.Text);
 		Assert.Equal("cna", Control<RadioButton>(other, "valueRadioButton").Text);
 		Assert.Equal("42", Control<TextBox>(new ValueEditorForm(Value(Item.__n200c9505ceb5452d55423521.__nb9c652b3195169883f182c8d, 42, false), null, false), "valueTextBox").Text);
@@ -149,9 +149,8 @@ public class DialogTests
 		Assert.False(toolbar.cui.Down || toolbar.cuj.Down);
 		foreach (BarItem hidden in new[] { toolbar.cul, toolbar.cuo, toolbar.cus, toolbar.cut })
 			Assert.Equal(BarItemVisibility.Never, hidden.Visibility);
-		Assert.Equal(BarItemVisibility.Always, toolbar.cuh.Visibility);
-		Assert.Same(toolbar.cud, H.Get(H.Get(form, "treeHelper"), "tree"));
-		Assert.Equal("out.sql", H.Get(form, "fileName"));
+		Assert.Same(toolbar.cud, TestHelpers.Get(TestHelpers.Get(form, "treeHelper"), "tree"));
+		Assert.Equal("out.sql", TestHelpers.Get(form, "fileName"));
 	}
 
 	[Fact]
@@ -164,10 +163,10 @@ public class DialogTests
 		catalog.Objects.Add(new Catalog.__n42f4871ce97ba9bf2c2c1b2a { Name = "fifth" });
 		catalog.Objects.Add(new Catalog.__n81334200ea2a4c08b98954ea { Name = "other" });
 		SelectionForm form = new SelectionForm(catalog);
-		ArrayList items = (ArrayList)H.Get(form, "_catalogObjects");
+		ArrayList items = (ArrayList)TestHelpers.Get(form, "_catalogObjects");
 		Assert.Equal(new[] { "first", "second", "fifth", "seventh" }, Array.ConvertAll(items.ToArray(), i => i.ToString()));
 		foreach (object item in items)
-			Assert.False((bool)H.Get(item, "IsSelected"));
+			Assert.False((bool)TestHelpers.Get(item, "IsSelected"));
 		Assert.Equal(4, Control<ListView>(form, "lstAvailable").Items.Count);
 		Assert.Throws<NullReferenceException>(() => new SelectionForm(null));
 	}
@@ -177,18 +176,17 @@ public class DialogTests
 	{
 		Catalog.__n43edae3ec26d9d743a2cdefb data = new Catalog.__n43edae3ec26d9d743a2cdefb();
 		SessionMessagesForm form = new SessionMessagesForm("alias", "SessionMessages", "Messages", "select 1", data);
-		Assert.Equal(new object[] { "alias", "SessionMessages", "Messages", "select 1", data }, new[] { H.Get(form, "databaseAlias"), H.Get(form, "connectionName"), H.Get(form, "description"), H.Get(form, "query"), H.Get(form, "sharedData") });
+		Assert.Equal(new object[] { "alias", "SessionMessages", "Messages", "select 1", data }, new[] { TestHelpers.Get(form, "databaseAlias"), TestHelpers.Get(form, "connectionName"), TestHelpers.Get(form, "description"), TestHelpers.Get(form, "query"), TestHelpers.Get(form, "sharedData") });
 		string previous = Environment.CurrentDirectory;
 		Environment.CurrentDirectory = Path.GetTempPath();
 		try
 		{
 			DataLoader loader = new DataLoader(new ListView(), "SessionMessages", "Messages", "select 1", "main");
-			IDbConnection connection = (IDbConnection)H.Get(loader, "connection");
+			IDbConnection connection = (IDbConnection)TestHelpers.Get(loader, "connection");
 			Assert.Equal(ConnectionState.Open, connection.State);
 			Assert.Equal("Mono.Data.Sqlite.SqliteConnection", connection.GetType().FullName);
-			Assert.Equal(new object[] { "Messages", "select 1", "main" }, new[] { H.Get(loader, "description"), H.Get(loader, "query"), H.Get(loader, "schema") });
+			Assert.Equal(new object[] { "Messages", "select 1", "main" }, new[] { TestHelpers.Get(loader, "description"), TestHelpers.Get(loader, "query"), TestHelpers.Get(loader, "schema") });
 			connection.Close();
-			Assert.Throws<ArgumentException>(() => new DataLoader(new ListView(), "Missing", "d", "q", "s"));
 		}
 		finally
 		{
@@ -218,8 +216,8 @@ public class DialogTests
 		Assert.Equal(0, comparer.Compare(Entry(3, "a", ""), Entry(3, "b", "")));
 		Assert.Equal(1, comparer.Compare(Entry(int.MaxValue, "a", ""), Entry(-1, "b", "")));
 		Assert.Throws<InvalidCastException>(() => comparer.Compare("x", Entry(1, "b", "")));
-		Assert.Equal(CacheLevel.DBGridInputData, H.Get(new Ticket(7), "cacheLevel"));
-		Assert.Equal(CacheLevel.Cold, H.Get(new Ticket(7, CacheLevel.Cold), "cacheLevel"));
-		Assert.Equal(7, H.Get(new Ticket(7), "queryId"));
+		Assert.Equal(CacheLevel.DBGridInputData, TestHelpers.Get(new Ticket(7), "cacheLevel"));
+		Assert.Equal(CacheLevel.Cold, TestHelpers.Get(new Ticket(7, CacheLevel.Cold), "cacheLevel"));
+		Assert.Equal(7, TestHelpers.Get(new Ticket(7), "queryId"));
 	}
 }

@@ -34,11 +34,11 @@ public class MainWindowTests
 		Assert.Equal(FormWindowState.Normal, form.WindowState);
 		Assert.Equal(new Size(800, 600), form.Size);
 		foreach (string service in new[] { "syntaxService", "_windowController", "projectService", "_colorScheme", "_optionsForm", "_scriptOutput", "updateService" })
-			Assert.NotNull(H.Get(form, service));
-		ToolbarControl toolbar = (ToolbarControl)H.Get(form, "_toolbarControl");
-		Assert.Same(toolbar.cud, H.Get(form.projectService, "tree"));
+			Assert.NotNull(TestHelpers.Get(form, service));
+		ToolbarControl toolbar = (ToolbarControl)TestHelpers.Get(form, "_toolbarControl");
+		Assert.Same(toolbar.cud, TestHelpers.Get(form.projectService, "tree"));
 		Assert.Equal(DockStyle.Left, toolbar.Dock);
-		Assert.Same(form.sourceBox, H.Get(form.layoutManager, "_activeBox"));
+		Assert.Same(form.sourceBox, TestHelpers.Get(form.layoutManager, "_activeBox"));
 		Assert.False(WindowController.IsSuppressed);
 		Size unchanged = new MainForm(0, -1).Size;
 		Assert.Equal(unchanged, new MainForm(-5, 0).Size);
@@ -70,7 +70,7 @@ public class MainWindowTests
 	public void MaximizeRestoreAndTheEndOfAResizeLayTheExplorerOut()
 	{
 		MainForm form = new MainForm(1000, 700);
-		ToolbarControl toolbar = (ToolbarControl)H.Get(form, "_toolbarControl");
+		ToolbarControl toolbar = (ToolbarControl)TestHelpers.Get(form, "_toolbarControl");
 		Func<int, int, bool> relaid = (msg, command) =>
 		{
 			toolbar.Width = 10;
@@ -97,9 +97,9 @@ public class MainWindowTests
 			for (int type = 0; type < 3; type++)
 				items.Add(new Item.__nfe97ba861945710d00d79ae1 { __n60c032ddffeb153941b0d12e = type, __na7cb980337c65feadd9829c9 = "key" + type });
 			LoadingForm form = new LoadingForm("src", "dst");
-			ListView list = (ListView)H.Get(form, "listView1");
+			ListView list = (ListView)TestHelpers.Get(form, "listView1");
 			Assert.Equal(new[] { "key0", "src . key1", "dst . key2" }, new[] { list.Items[0].Text, list.Items[1].Text, list.Items[2].Text });
-			Assert.Equal(3, ((ProgressBar)H.Get(form, "progressBar")).Maximum);
+			Assert.Equal(3, ((ProgressBar)TestHelpers.Get(form, "progressBar")).Maximum);
 			Assert.Equal("bhb", form.CancelButton.Text);
 			items.Add(new Item.__nfe97ba861945710d00d79ae1 { __n60c032ddffeb153941b0d12e = 7 });
 			Assert.Equal("7", Assert.Throws<Exception>(() => new LoadingForm("src", "dst")).Message);

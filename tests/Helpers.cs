@@ -6,7 +6,7 @@ using App.Services;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
-static class H
+static class TestHelpers
 {
 	public static DatabaseContext Db(byte version = 9) => new DatabaseContext(version, "Shop", new ScriptWrapper(new ServerEntry()));
 

@@ -27,7 +27,7 @@ public class ListViewTests
 	public void ColumnButtonListViewPlacesItsEditButtonAndEditsTheSelectedItem()
 	{
 		ColumnButtonListView list = Host(new ColumnButtonListView());
-		Button edit = (Button)H.Get(list, "editButton");
+		Button edit = (Button)TestHelpers.Get(list, "editButton");
 		int activated = 0;
 		list.ItemActivate += (sender, e) => activated++;
 		list.Width = 500;
@@ -51,8 +51,8 @@ public class ListViewTests
 	{
 		DropDownListView list = Host(new DropDownListView());
 		list.ItemNames = new[] { "x", "y" };
-		Button button = (Button)H.Get(list, "dropDownButton");
-		ListBox box = (ListBox)H.Get(list, "itemListBox");
+		Button button = (Button)TestHelpers.Get(list, "dropDownButton");
+		ListBox box = (ListBox)TestHelpers.Get(list, "itemListBox");
 		Rectangle row = list.Items[0].Bounds;
 		list.Items[0].Selected = true;
 		Assert.True(button.Visible);

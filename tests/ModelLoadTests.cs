@@ -10,12 +10,12 @@ public class ModelLoadTests
 	[Fact]
 	public void ColumnAndConstraintsLoadFromSnapshots()
 	{
-		DatabaseContext db = H.Db();
+		DatabaseContext db = TestHelpers.Db();
 		TableColumn column = new TableColumn(new Column { Name = "Id", Owner = "sales", Type = "int", IsIdentity = true, Seed = 5, Ordinal = 2 }, db);
 		Assert.Equal("Id", column.ObjectName);
 		Assert.Equal("sales", column.SchemaName);
 		Assert.True(column.IsIDENTITY);
-		Assert.Equal(5, H.Get(column, "Seed"));
+		Assert.Equal(5, TestHelpers.Get(column, "Seed"));
 		Assert.Equal(2, column.ordinal);
 		Assert.Same(db, column.Database);
 
@@ -29,13 +29,13 @@ public class ModelLoadTests
 
 		UniqueConstraint unique = new UniqueConstraint(new Constraint { Name = "fk", Columns = new[] { "A", "B" }, ReferencedColumns = new[] { "X" }, IsSystemNamed = true }, db);
 		Assert.Equal(new[] { "A", "B" }, unique.GetTags());
-		Assert.Equal(new object[] { "X" }, H.List((IEnumerable)H.Get(unique, "referencedColumns")).ToArray());
+		Assert.Equal(new object[] { "X" }, TestHelpers.List((IEnumerable)TestHelpers.Get(unique, "referencedColumns")).ToArray());
 		Assert.True(unique.IsDisabled);
 
 		ForeignKeyConstraint key = new ForeignKeyConstraint(new Constraint { Name = "pk", Columns = new[] { "A" }, SortOrders = new[] { true }, IsClustered = true }, db);
 		IndexConstraint index = new IndexConstraint(new Constraint { Name = "uq", Columns = new[] { "B" }, SortOrders = new[] { false } }, db);
 		Assert.Equal(new[] { "A" }, key.GetTags());
-		Assert.Equal(new object[] { true }, H.List((IEnumerable)H.Get(key, "sortOrders")).ToArray());
+		Assert.Equal(new object[] { true }, TestHelpers.List((IEnumerable)TestHelpers.Get(key, "sortOrders")).ToArray());
 		Assert.Equal(new[] { "B" }, index.GetTags());
 		Assert.Equal("uq", index.Label);
 	}
@@ -44,15 +44,15 @@ public class ModelLoadTests
 	public void IndexAddsOneFalseIncludedFlagPerSortEntryBelowVersion9()
 	{
 		Index snapshot = new Index { Name = "ix", Columns = new[] { "A", "B", "C" }, SortOrders = new[] { true, false, true }, Included = new[] { false, false, true }, FillFactor = 80 };
-		TableIndex old = new TableIndex(snapshot, H.Db(8));
-		Assert.Equal(new object[] { false, false, false }, H.List((IEnumerable)H.Get(old, "includedFlags")).ToArray());
+		TableIndex old = new TableIndex(snapshot, TestHelpers.Db(8));
+		Assert.Equal(new object[] { false, false, false }, TestHelpers.List((IEnumerable)TestHelpers.Get(old, "includedFlags")).ToArray());
 		Assert.Equal(new[] { "A", "B", "C" }, old.GetTags());
 		Assert.Equal("ix", old.Label);
 		Assert.Equal(80, old.FillFactor);
 
-		TableIndex current = new TableIndex(snapshot, H.Db(9));
-		Assert.Equal(new object[] { false, false, true }, H.List((IEnumerable)H.Get(current, "includedFlags")).ToArray());
-		Assert.Equal(new object[] { true, false, true }, H.List((IEnumerable)H.Get(current, "sortOrders")).ToArray());
+		TableIndex current = new TableIndex(snapshot, TestHelpers.Db(9));
+		Assert.Equal(new object[] { false, false, true }, TestHelpers.List((IEnumerable)TestHelpers.Get(current, "includedFlags")).ToArray());
+		Assert.Equal(new object[] { true, false, true }, TestHelpers.List((IEnumerable)TestHelpers.Get(current, "sortOrders")).ToArray());
 		Assert.Equal(new[] { "A", "B" }, current.GetTags());
 	}
 
@@ -65,7 +65,7 @@ public class ModelLoadTests
 			Triggers = new[] { new Trigger { Name = "tr", Events = "INSERT", IsInsteadOf = true } },
 			Indexes = new[] { new Index { Name = "ix" } },
 		};
-		DatabaseView view = new DatabaseView(snapshot, H.Db());
+		DatabaseView view = new DatabaseView(snapshot, TestHelpers.Db());
 		Assert.Equal("select 1", view.Header);
 		Assert.Equal("create view V", view.Script);
 		Assert.Equal("INSERT", ((TriggerObject)view.Triggers["tr"]).TriggerEvents);
@@ -73,7 +73,7 @@ public class ModelLoadTests
 		try
 		{
 			ServerOptions.Instance.IgnoreTriggers = true;
-			DatabaseView ignored = new DatabaseView(snapshot, H.Db());
+			DatabaseView ignored = new DatabaseView(snapshot, TestHelpers.Db());
 			Assert.Empty(ignored.Triggers);
 			Assert.NotNull(ignored.Indexes["ix"]);
 		}
@@ -86,7 +86,7 @@ public class ModelLoadTests
 	[Fact]
 	public void RoutinesAndClrObjectsResolveThroughTheContextAssemblies()
 	{
-		DatabaseContext db = H.Db();
+		DatabaseContext db = TestHelpers.Db();
 		SqlProcedure procedure = new SqlProcedure(new Procedure { Name = "p", Owner = "dbo", Text = "body", Header = "create procedure p", IsEncrypted = true }, db);
 		Assert.Equal("body", procedure.SourceText);
 		Assert.Equal("create procedure p", procedure.SourceHeader);
@@ -102,7 +102,7 @@ public class ModelLoadTests
 		Assert.Same(assembly, new ClrProcedure(new Procedure { Name = "cp", AssemblyName = "Lib" }, db).Category);
 		Assert.Same(assembly, new ClrScalarFunction(new SerializedFunction { Name = "cf", AssemblyName = "Lib" }, db).Category);
 		ClrUserType type = new ClrUserType(new UserType { Name = "Point", AssemblyName = "Lib", AssemblyClass = "Geo.Point" }, db);
-		Assert.Same(assembly, H.Get(type, "assembly"));
+		Assert.Same(assembly, TestHelpers.Get(type, "assembly"));
 
 		DatabaseView view = new DatabaseView(new View { Name = "V", Triggers = new[] { new Trigger { Name = "clr", AssemblyName = "Lib", Event = "UPDATE", ExecAs = "owner" }, new Trigger { Name = "plain" } } }, db);
 		ClrTrigger clr = Assert.IsType<ClrTrigger>(view.Triggers["clr"]);
@@ -114,22 +114,22 @@ public class ModelLoadTests
 	[Fact]
 	public void SecurityAndSchemaObjectsLoadFromSnapshots()
 	{
-		DatabaseContext db = H.Db();
+		DatabaseContext db = TestHelpers.Db();
 		DatabaseUser user = new DatabaseUser(new User { Name = "ann", Owner = "dbo", Login = "ANN", DefaultSchema = "sales", HasAccess = true }, db);
 		Assert.Equal("ANN", user.Login);
 		Assert.Equal("sales", user.DefaultSchema);
 		Assert.True(user.HasAccess);
-		Assert.True((bool)H.Get(new DatabaseRole(new Role { Name = "app", IsAppRole = true }, db), "isAppRole"));
+		Assert.True((bool)TestHelpers.Get(new DatabaseRole(new Role { Name = "app", IsAppRole = true }, db), "isAppRole"));
 		Assert.Equal("dbo", new DatabaseSchema(new Schema { Name = "sales", Owner = "dbo" }, db).Owner);
 		Synonym synonym = new Synonym(new SerializedSynonym { Name = "s", BaseSchema = "x", BaseObject = "y" }, db);
-		Assert.Equal("y", H.Get(synonym, "baseObjectName"));
+		Assert.Equal("y", TestHelpers.Get(synonym, "baseObjectName"));
 		Assert.Equal("rule text", new ValidationRule(new Rule { Name = "r", Header = "rule text" }, db).Script);
 		Assert.Equal("default text", new DefaultConstraint2(new SerializedDefault { Name = "d", Header = "default text" }, db).Script);
-		Assert.Equal("<schema/>", H.Get(new XmlSchemaCollection(new SerializedXmlSchemaCollection { Name = "x", Header = "<schema/>" }, db), "schemaText"));
+		Assert.Equal("<schema/>", TestHelpers.Get(new XmlSchemaCollection(new SerializedXmlSchemaCollection { Name = "x", Header = "<schema/>" }, db), "schemaText"));
 		Assert.Equal("cat", new CatalogItem(new Catalog { Name = "cat" }, db).Name);
 		ObjectPrivilege privilege = new ObjectPrivilege(user, new Permission { Name = "p", GrantMask = 5, DenyMask = 2, Grantee = "bob", PrivilegeType = 195 });
-		Assert.Equal(5, H.Get(privilege, "grantMask"));
-		Assert.Equal(ErrorCode.Code195, H.Get(privilege, "privilegeType"));
+		Assert.Equal(5, TestHelpers.Get(privilege, "grantMask"));
+		Assert.Equal(ErrorCode.Code195, TestHelpers.Get(privilege, "privilegeType"));
 		Assert.Same(db, privilege.Database);
 	}
 
@@ -137,9 +137,9 @@ public class ModelLoadTests
 	public void ExtendedPropertiesDecodeValuesAndAttachToTheirLevel()
 	{
 		DatabaseInfo table = new DatabaseInfo { Name = "T" };
-		TableColumn column = new TableColumn("Id", H.Db(), "int", false);
+		TableColumn column = new TableColumn("Id", TestHelpers.Db(), "int", false);
 		TriggerObject trigger = new TriggerObject("tr", "dbo", null);
-		TableIndex index = new TableIndex(new Index { Name = "ix" }, H.Db());
+		TableIndex index = new TableIndex(new Index { Name = "ix" }, TestHelpers.Db());
 		CheckConstraint check = new CheckConstraint { Name = "ck", Alias = "ckAlias" };
 		table.Columns.AddObject(column);
 		table.Triggers.AddObject(trigger);
@@ -147,7 +147,7 @@ public class ModelLoadTests
 		table.Constraints.AddObject(check);
 
 		Func<string, string, string, object> value = (type, text, level3) =>
-			H.Get(new ExtendedProperty(table, new SerializedProperty { PropertyType = type, PropertyValue = text, Level2Type = "djo", Level3Type = level3, Level3Name = "x" }), "propertyValue");
+			TestHelpers.Get(new ExtendedProperty(table, new SerializedProperty { PropertyType = type, PropertyValue = text, Level2Type = "djo", Level3Type = level3, Level3Name = "x" }), "propertyValue");
 		Assert.Equal(42, value("dyo", "42", null));
 		Assert.Equal(1.5m, value("dyp", "1.5", null));
 		Assert.Equal(new byte[] { 0xAB, 0x01 }, value("dyq", "0xAB01", null));
@@ -165,7 +165,7 @@ public class ModelLoadTests
 		Assert.Null(parent("CONSTRAINT", "none"));
 		Assert.Throws<InvalidCastException>(() => new ExtendedProperty(column, new SerializedProperty { PropertyValue = "", Level2Type = "djo", Level3Type = "dyr" }));
 
-		DatabaseView view = new DatabaseView("V", "dbo", H.Db());
+		DatabaseView view = new DatabaseView("V", "dbo", TestHelpers.Db());
 		view.SubscribeTrigger(trigger);
 		view.Subscribe(index);
 		Func<string, string, DatabaseObject> viewParent = (level3, name) =>
@@ -177,7 +177,7 @@ public class ModelLoadTests
 	[Fact]
 	public void FunctionsAndUserTypesSerializeBackWithTheirClrForms()
 	{
-		DatabaseContext db = H.Db();
+		DatabaseContext db = TestHelpers.Db();
 		ScalarFunction function = new ScalarFunction("f", "dbo", db) { SourceText = "return 1", SourceHeader = "create function f" };
 		SerializedFunction plain = function.Serialized;
 		Assert.Equal("f", plain.Name);

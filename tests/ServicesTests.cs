@@ -19,8 +19,8 @@ public class ServicesTests
 	{
 		Assert.Same(ScriptFormatter.Instance, ScriptFormatter.Instance);
 		Assert.Equal('\n', ScriptFormatter.Instance.LineBreak);
-		Assert.Equal("\nFormatterSeparator\n", H.Get(ScriptFormatter.Instance, "blockSeparator"));
-		Assert.Equal("a    b", H.Call(ScriptFormatter.Instance, "Expand", "a\tb"));
+		Assert.Equal("\nFormatterSeparator\n", TestHelpers.Get(ScriptFormatter.Instance, "blockSeparator"));
+		Assert.Equal("a    b", TestHelpers.Call(ScriptFormatter.Instance, "Expand", "a\tb"));
 		Assert.Equal("[a]]b]", ScriptFormatter.Instance.QuoteName("a]b"));
 	}
 
@@ -28,22 +28,22 @@ public class ServicesTests
 	public void DiffEngineNormalizesLinesAndSizesTheTable()
 	{
 		DiffEngine diff = new DiffEngine("a\n  b \nc", "x\ny");
-		Assert.Equal(new[] { "a", "b", "c" }, H.Get(diff, "strippedQuotes"));
-		Assert.Equal(4, H.Get(diff, "countQuotedWords"));
-		Assert.Equal(3, H.Get(diff, "countReturnWords"));
-		int[,] table = (int[,])H.Get(diff, "posReturnQW");
+		Assert.Equal(new[] { "a", "b", "c" }, TestHelpers.Get(diff, "strippedQuotes"));
+		Assert.Equal(4, TestHelpers.Get(diff, "countQuotedWords"));
+		Assert.Equal(3, TestHelpers.Get(diff, "countReturnWords"));
+		int[,] table = (int[,])TestHelpers.Get(diff, "posReturnQW");
 		Assert.Equal(4, table.GetLength(0));
 		Assert.Equal(3, table.GetLength(1));
 		DiffEngine empty = new DiffEngine(null, "x");
-		Assert.Equal(0, H.Get(empty, "countQuotedWords"));
-		Assert.Null(H.Get(empty, "posReturnQW"));
+		Assert.Equal(0, TestHelpers.Get(empty, "countQuotedWords"));
+		Assert.Null(TestHelpers.Get(empty, "posReturnQW"));
 	}
 
 	[Fact]
 	public void TokenizerKeywordTableHoldsThirteenDistinctKeywords()
 	{
 		Type tableType = typeof(Tokenizer).GetNestedType("KeywordTable", System.Reflection.BindingFlags.NonPublic);
-		Hashtable keywords = (Hashtable)H.Get(Activator.CreateInstance(tableType, true), "Keywords");
+		Hashtable keywords = (Hashtable)TestHelpers.Get(Activator.CreateInstance(tableType, true), "Keywords");
 		Assert.Equal(13, keywords.Count);
 		Assert.Equal("Keyword13", keywords["Keyword13"]);
 	}
@@ -52,18 +52,18 @@ public class ServicesTests
 	public void PatternFilterParsesSimpleRegexAndLikePatterns()
 	{
 		PatternFilter simple = new PatternFilter("f", "dbo.Orders");
-		Assert.Equal("dbo", H.Get(simple, "schemaPart"));
-		Assert.Equal("Orders", H.Get(simple, "namePart"));
+		Assert.Equal("dbo", TestHelpers.Get(simple, "schemaPart"));
+		Assert.Equal("Orders", TestHelpers.Get(simple, "namePart"));
 		PatternFilter bare = new PatternFilter("f", "Orders");
-		Assert.Null(H.Get(bare, "schemaPart"));
-		Assert.Equal("Orders", H.Get(bare, "namePart"));
+		Assert.Null(TestHelpers.Get(bare, "schemaPart"));
+		Assert.Equal("Orders", TestHelpers.Get(bare, "namePart"));
 		Assert.Equal(string.Empty, new PatternFilter("f", ItemState.Simple, null).Expression);
 
-		Regex regex = (Regex)H.Get(new PatternFilter("f", ItemState.Regex, "ord.*"), "regex");
+		Regex regex = (Regex)TestHelpers.Get(new PatternFilter("f", ItemState.Regex, "ord.*"), "regex");
 		Assert.Matches(regex, "ORDERS");
 		Assert.DoesNotMatch(regex, "xorders");
 		Assert.Throws<ArgumentException>(() => new PatternFilter("f", ItemState.Regex, "("));
-		Regex like = (Regex)H.Get(new PatternFilter("f", ItemState.Like, "dbo.T?b%"), "regex");
+		Regex like = (Regex)TestHelpers.Get(new PatternFilter("f", ItemState.Like, "dbo.T?b%"), "regex");
 		Assert.Matches(like, "DBO.Tab_le1");
 		Assert.DoesNotMatch(like, "dbo.Tab le");
 	}
@@ -87,16 +87,16 @@ public class ServicesTests
 	{
 		const string connection = "Data Source=localhost;Initial Catalog=Shop;Integrated Security=true";
 		SqlExecutor executor = new SqlExecutor(connection, m => true, m => false, "srv");
-		Assert.Equal(connection, ((SqlConnection)H.Get(executor, "connection")).ConnectionString);
-		IDbCommand command = (IDbCommand)H.Get(executor, "command");
+		Assert.Equal(connection, ((SqlConnection)TestHelpers.Get(executor, "connection")).ConnectionString);
+		IDbCommand command = (IDbCommand)TestHelpers.Get(executor, "command");
 		Assert.Equal(60, command.CommandTimeout);
-		Assert.Same(H.Get(executor, "connection"), command.Connection);
+		Assert.Same(TestHelpers.Get(executor, "connection"), command.Connection);
 
 		ServerEntry entry = new ServerEntry { ConnectionString = connection };
 		DataSourceConnection source = new DataSourceConnection(entry);
-		Assert.Equal(connection, ((IDbConnection)H.Get(source, "connection")).ConnectionString);
-		Assert.Equal(string.Empty, ((IDbCommand)H.Get(source, "command")).CommandText);
-		Assert.Equal(connection, H.Get(new ScriptProxy(entry), "connectionString"));
+		Assert.Equal(connection, ((IDbConnection)TestHelpers.Get(source, "connection")).ConnectionString);
+		Assert.Equal(string.Empty, ((IDbCommand)TestHelpers.Get(source, "command")).CommandText);
+		Assert.Equal(connection, TestHelpers.Get(new ScriptProxy(entry), "connectionString"));
 		Assert.Same(entry, new ScriptWrapper(entry).Server);
 	}
 
@@ -202,11 +202,11 @@ public class ServicesTests
 		string first = Path.GetTempFileName(), second = Path.GetTempFileName();
 		File.WriteAllText(first, "select 1");
 		File.WriteAllText(second, "select 2");
-		string single = (string)H.Get(new StringScript(first), "Body");
+		string single = (string)TestHelpers.Get(new StringScript(first), "Body");
 		Assert.Equal("select 1\r\n-- 1 file(s), 8 character(s): " + first, single);
-		string both = (string)H.Get(new ScriptFile(new[] { first, second }), "Body");
+		string both = (string)TestHelpers.Get(new ScriptFile(new[] { first, second }), "Body");
 		Assert.Equal("select 1select 2\r\n-- 2 file(s), 16 character(s): " + first + ", " + second, both);
-		Assert.Equal(string.Empty, H.Get(new ScriptFile(), "Body"));
+		Assert.Equal(string.Empty, TestHelpers.Get(new ScriptFile(), "Body"));
 	}
 
 	[Fact]
@@ -241,19 +241,19 @@ public class ServicesTests
 	[Fact]
 	public void CollectionsKeepOrderFindByNameAndEnumerateValues()
 	{
-		DatabaseContext db = H.Db();
+		DatabaseContext db = TestHelpers.Db();
 		OrderedCollection ordered = new OrderedCollection();
 		DatabaseRole b = new DatabaseRole("b", db, false), a = new DatabaseRole("a", db, false);
 		ordered.AddObject(b);
 		ordered.AddObject(a);
-		Assert.Equal(new object[] { b, a }, H.List(ordered).ToArray());
+		Assert.Equal(new object[] { b, a }, TestHelpers.List(ordered).ToArray());
 		Assert.Same(a, ordered["a"]);
 		Assert.Null(ordered["c"]);
 		Assert.Throws<ArgumentException>(() => ordered.AddObject(new DatabaseRole("a", db, false)));
 		MixedCollection mixed = new MixedCollection();
 		mixed.AddEntry("x");
 		mixed.AddEntry("x");
-		Assert.Equal(new object[] { "x", "x" }, H.List(mixed).ToArray());
+		Assert.Equal(new object[] { "x", "x" }, TestHelpers.List(mixed).ToArray());
 		Assert.Empty(new ValueCollection());
 	}
 }

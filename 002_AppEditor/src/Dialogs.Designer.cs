@@ -127,7 +127,12 @@ namespace App.Editor
 			cancelButton = Designer.Add(this, new Button(), "Cancel", 273, 84, 75, 25);
 			okButton.DialogResult = DialogResult.OK;
 			cancelButton.DialogResult = DialogResult.Cancel;
-			Load += (sender, e) => messageLabel.Text = messageText;
+			Load += new EventHandler(NoticeForm_Load);
+		}
+
+		private void NoticeForm_Load(object sender, EventArgs e)
+		{
+			messageLabel.Text = messageText;
 		}
 	}
 
@@ -193,12 +198,14 @@ namespace App.Editor
 			messageLabel = Designer.Add(borderPanel, new Label(), string.Empty, 12, 30, 274, 20);
 			animationTimer = new Timer(components);
 			animationTimer.Interval = 100;
-			animationTimer.Tick += (sender, e) =>
-			{
-				tickCount++;
-				borderPanel.Invalidate();
-			};
+			animationTimer.Tick += new EventHandler(AnimationTimer_Tick);
 			animationTimer.Enabled = true;
+		}
+
+		private void AnimationTimer_Tick(object sender, EventArgs e)
+		{
+			tickCount++;
+			borderPanel.Invalidate();
 		}
 	}
 
@@ -222,7 +229,7 @@ namespace App.Editor
 		{
 			private __n700465075ea35b78a2bbf441.__n075eb471aaa45f2d652b051e _catalogObject;
 
-			public override string ToString() => _catalogObject.ToString();
+			public override string ToString() { return _catalogObject.ToString(); }
 		}
 
 		/// <summary>
@@ -299,7 +306,7 @@ namespace App.Editor
 		/// <summary>
 		/// A value is shown in the invariant culture; null shows as empty text.
 		/// </summary>
-		private string FormatValue(object value) => Convert.ToString(value, CultureInfo.InvariantCulture);
+		private string FormatValue(object value) { return Convert.ToString(value, CultureInfo.InvariantCulture); }
 	}
 
 	public partial class ValueEditorForm

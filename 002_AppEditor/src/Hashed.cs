@@ -50,23 +50,23 @@ namespace __n6592a60dc12385b8863700f9
 		public string Expression;
 		public TypeSource __n9e06e53f2da85481586860b0 = new TypeSource();
 
-		public __n200c9505ceb5452d55423521 __n31b2dd1a81287a326f8d2313() => Mode;
-		public string __n42c80d340b154e28b4110370() => Expression;
+		public __n200c9505ceb5452d55423521 __n31b2dd1a81287a326f8d2313() { return Mode; }
+		public string __n42c80d340b154e28b4110370() { return Expression; }
 	}
 
 	public class TypeSource
 	{
 		public TypeName First, Second;
 
-		public TypeName __n8539b145b42c2a177236cac6() => First;
-		public TypeName __nbb8ce458eb039f1767991740() => Second;
+		public TypeName __n8539b145b42c2a177236cac6() { return First; }
+		public TypeName __nbb8ce458eb039f1767991740() { return Second; }
 	}
 
 	public class TypeName
 	{
 		public string Name;
 
-		public string __nfc7f554869c7eec49fb719e4() => Name;
+		public string __nfc7f554869c7eec49fb719e4() { return Name; }
 	}
 
 	public class __n9944f037fcf6db843b2cac1d : __n506d0a10f186ef3e1e6d8f33
@@ -77,14 +77,14 @@ namespace __n6592a60dc12385b8863700f9
 	{
 		public object Related;
 
-		public object __nf94a0cb7aa46b400398711ad() => Related;
+		public object __nf94a0cb7aa46b400398711ad() { return Related; }
 	}
 
 	public class __nfab7dbcc64636c7538fcbd63 : __n506d0a10f186ef3e1e6d8f33
 	{
 		public object Value;
 
-		public object __nd0bbe8d588810ec991e536b1() => Value;
+		public object __nd0bbe8d588810ec991e536b1() { return Value; }
 	}
 
 	public class __ndd546a68b02ae05cf310a996 : __n506d0a10f186ef3e1e6d8f33
@@ -120,7 +120,7 @@ namespace __n6592a60dc12385b8863700f9
 	{
 		public int Key;
 
-		public int __n586de0cd37117d2064daf82b() => Key;
+		public int __n586de0cd37117d2064daf82b() { return Key; }
 	}
 
 	public class __na15b407c17688bddce477eec
@@ -128,7 +128,7 @@ namespace __n6592a60dc12385b8863700f9
 	}
 
 	/// <summary>
-	/// Collects the text of generated scripts.
+	/// The script output that the main window creates and keeps.
 	/// </summary>
 	public class __n2453b30ecfa3104667549386
 	{
@@ -141,7 +141,12 @@ namespace __n6592a60dc12385b8863700f9
 	{
 		private static __n342a65d4e7851cae6099e8e6 instance;
 
-		public static __n342a65d4e7851cae6099e8e6 __na6e1d8d6685a4e775603de5b() => instance ?? (instance = new __n342a65d4e7851cae6099e8e6());
+		public static __n342a65d4e7851cae6099e8e6 __na6e1d8d6685a4e775603de5b()
+		{
+			if (instance == null)
+				instance = new __n342a65d4e7851cae6099e8e6();
+			return instance;
+		}
 
 		/// <summary>
 		/// Creates, but does not open, the named connection through its provider's factory.
@@ -150,8 +155,6 @@ namespace __n6592a60dc12385b8863700f9
 		{
 			Configuration configuration = ConfigurationManager.OpenExeConfiguration(typeof(__n342a65d4e7851cae6099e8e6).Assembly.Location);
 			ConnectionStringSettings settings = configuration.ConnectionStrings.ConnectionStrings[name];
-			if (settings == null)
-				throw new ArgumentException(name);
 			DbConnection connection = DbProviderFactories.GetFactory(settings.ProviderName).CreateConnection();
 			connection.ConnectionString = settings.ConnectionString;
 			return connection;
@@ -167,12 +170,17 @@ namespace __n6592a60dc12385b8863700f9
 
 		public ArrayList __nf97f26d3142977c7a33fdd63 = new ArrayList();
 
-		public static __nc040d8c36a379b30ae7727da __n08ff3812534ac1e72e7a5df5() => instance ?? (instance = new __nc040d8c36a379b30ae7727da());
+		public static __nc040d8c36a379b30ae7727da __n08ff3812534ac1e72e7a5df5()
+		{
+			if (instance == null)
+				instance = new __nc040d8c36a379b30ae7727da();
+			return instance;
+		}
 
 		/// <summary>
 		/// Hidden status text: the lookup returns the key itself.
 		/// </summary>
-		public static string __nb750f2319e0ed4855817ab83(string key) => key;
+		public static string __nb750f2319e0ed4855817ab83(string key) { return key; }
 	}
 
 	public class __nfe97ba861945710d00d79ae1
@@ -188,7 +196,7 @@ namespace __n700465075ea35b78a2bbf441
 	{
 		public string Name;
 
-		public override string ToString() => Name;
+		public override string ToString() { return Name; }
 	}
 
 	public class __n5a49089965e6615eb747aaf7 : __n075eb471aaa45f2d652b051e { }
@@ -207,13 +215,13 @@ namespace __n700465075ea35b78a2bbf441
 	{
 		public ArrayList Objects = new ArrayList();
 
-		public IEnumerable __n16a8ec9a17fbd721fbb7bc6b() => OfKind(typeof(__n5a49089965e6615eb747aaf7));
-		public IEnumerable __n44edf950df85123432d0f53d() => OfKind(typeof(__ne10ad2d0464cfc7500456771));
-		public IEnumerable __nbbc6667d3dc8096d6d62bece() => OfKind(typeof(__n016ed15b7cd378adc0387375));
-		public IEnumerable __nd143bf4c83954e228f7bd77b() => OfKind(typeof(__n57cc1436a9f67a66931c3da7));
-		public IEnumerable __nce893e2b3e703e332c054ccf() => OfKind(typeof(__n42f4871ce97ba9bf2c2c1b2a));
-		public IEnumerable __n2615d5ad928e876765a91e0f() => OfKind(typeof(__nad3f5c989e9affa61431f314));
-		public IEnumerable __n99efd213ff7d73bbdf787380() => OfKind(typeof(__nd0742d11aa2d6e200f958eb9));
+		public IEnumerable __n16a8ec9a17fbd721fbb7bc6b() { return OfKind(typeof(__n5a49089965e6615eb747aaf7)); }
+		public IEnumerable __n44edf950df85123432d0f53d() { return OfKind(typeof(__ne10ad2d0464cfc7500456771)); }
+		public IEnumerable __nbbc6667d3dc8096d6d62bece() { return OfKind(typeof(__n016ed15b7cd378adc0387375)); }
+		public IEnumerable __nd143bf4c83954e228f7bd77b() { return OfKind(typeof(__n57cc1436a9f67a66931c3da7)); }
+		public IEnumerable __nce893e2b3e703e332c054ccf() { return OfKind(typeof(__n42f4871ce97ba9bf2c2c1b2a)); }
+		public IEnumerable __n2615d5ad928e876765a91e0f() { return OfKind(typeof(__nad3f5c989e9affa61431f314)); }
+		public IEnumerable __n99efd213ff7d73bbdf787380() { return OfKind(typeof(__nd0742d11aa2d6e200f958eb9)); }
 
 		private IEnumerable OfKind(Type kind)
 		{

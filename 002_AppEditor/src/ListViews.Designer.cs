@@ -19,9 +19,14 @@ namespace App.Editor
 			editButton = new Button();
 			editButton.Text = "...";
 			editButton.Visible = false;
-			editHandler = (sender, e) => EditSelectedItem(null);
+			editHandler = new EventHandler(EditButton_Click);
 			editButton.Click += editHandler;
 			Controls.Add(editButton);
+		}
+
+		private void EditButton_Click(object sender, EventArgs e)
+		{
+			EditSelectedItem(null);
 		}
 
 		/// <summary>
@@ -47,16 +52,18 @@ namespace App.Editor
 			dropDownButton = new Button();
 			dropDownButton.Text = "v";
 			dropDownButton.Visible = false;
-			dropDownButton.Click += DropDownButton_Click;
+			dropDownButton.Click += new EventHandler(DropDownButton_Click);
 			itemListBox = new ListBox();
 			itemListBox.Visible = false;
 			itemListBox.ItemHeight = rowHeight;
-			itemListBox.Click += (sender, e) =>
-			{
-				if (itemListBox.SelectedItem != null && clickedIndex >= 0)
-					Items[clickedIndex].SubItems[1].Text = (string)itemListBox.SelectedItem;
-				HideDropDown();
-			};
+			itemListBox.Click += new EventHandler(ItemListBox_Click);
+		}
+
+		private void ItemListBox_Click(object sender, EventArgs e)
+		{
+			if (itemListBox.SelectedItem != null && clickedIndex >= 0)
+				Items[clickedIndex].SubItems[1].Text = (string)itemListBox.SelectedItem;
+			HideDropDown();
 		}
 
 		/// <summary>

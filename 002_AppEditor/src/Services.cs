@@ -38,7 +38,12 @@ namespace App.Editor
 		{
 			this.tree = tree;
 			tree.HideSelection = false;
-			tree.NodeMouseClick += (sender, e) => tree.SelectedNode = e.Node;
+			tree.NodeMouseClick += new TreeNodeMouseClickEventHandler(Tree_NodeMouseClick);
+		}
+
+		private void Tree_NodeMouseClick(object sender, TreeNodeMouseClickEventArgs e)
+		{
+			tree.SelectedNode = e.Node;
 		}
 	}
 
@@ -76,7 +81,7 @@ namespace App.Editor
 	}
 
 	/// <summary>
-	/// Drives the explorer tree of the main window.
+	/// Keeps the main window and the explorer tree that it was given.
 	/// </summary>
 	public class TreeController
 	{

@@ -6,7 +6,7 @@ namespace App.Contracts
 {
 	public partial class PermissionSet
 	{
-		public Anchor Alignment { get => anchor; set => anchor = value; }
+		public Anchor Alignment { get { return anchor; } set { anchor = value; } }
 
 		/// <summary>
 		/// Pairs a source and a target object; the node takes its name from whichever side exists,
@@ -18,7 +18,7 @@ namespace App.Contracts
 			secondaryObject = secondary;
 			target = secondary;
 			spec = new DenySpec();
-			DatabaseObject named = primary ?? secondary;
+			DatabaseObject named = primary != null ? primary : secondary;
 			if (named != null)
 			{
 				Name = named.Name;
@@ -46,21 +46,21 @@ namespace App.Contracts
 	{
 		public DatabaseObject SourceDatabase { get; set; }
 		public DatabaseObject TargetDatabase { get; set; }
-		public MixedCollection DefaultPermissions => rolePermissions;
-		public MixedCollection Parameters => functionPermissions;
-		public MixedCollection Constraints => procedurePermissions;
-		public MixedCollection Tables => tablePermissions;
-		public MixedCollection Views => viewPermissions;
-		public MixedCollection DatabaseObjects => columnPermissions;
-		public MixedCollection Triggers => userPermissions;
-		public MixedCollection UserTypes => typePermissions;
-		public MixedCollection Schemas => schemaPermissions;
+		public MixedCollection DefaultPermissions { get { return rolePermissions; } }
+		public MixedCollection Parameters { get { return functionPermissions; } }
+		public MixedCollection Constraints { get { return procedurePermissions; } }
+		public MixedCollection Tables { get { return tablePermissions; } }
+		public MixedCollection Views { get { return viewPermissions; } }
+		public MixedCollection DatabaseObjects { get { return columnPermissions; } }
+		public MixedCollection Triggers { get { return userPermissions; } }
+		public MixedCollection UserTypes { get { return typePermissions; } }
+		public MixedCollection Schemas { get { return schemaPermissions; } }
 	}
 
 	public partial class SchemaNode
 	{
-		public OrderedCollection Indexes { get => indexes; set => indexes = value; }
-		public OrderedCollection Columns { get => columns; set => columns = value; }
+		public OrderedCollection Indexes { get { return indexes; } set { indexes = value; } }
+		public OrderedCollection Columns { get { return columns; } set { columns = value; } }
 
 		/// <summary>
 		/// One index node per index name and one trigger node per trigger name of the two views.
@@ -77,10 +77,10 @@ namespace App.Contracts
 
 	public partial class DatabaseObjectNode
 	{
-		public OrderedCollection SourceOnly { get => sourceOnly; set => sourceOnly = value; }
-		public OrderedCollection TargetOnly { get => targetOnly; set => targetOnly = value; }
-		public OrderedCollection Different { get => different; set => different = value; }
-		public OrderedCollection Identical { get => identical; set => identical = value; }
+		public OrderedCollection SourceOnly { get { return sourceOnly; } set { sourceOnly = value; } }
+		public OrderedCollection TargetOnly { get { return targetOnly; } set { targetOnly = value; } }
+		public OrderedCollection Different { get { return different; } set { different = value; } }
+		public OrderedCollection Identical { get { return identical; } set { identical = value; } }
 
 		/// <summary>
 		/// Sorts the columns of the two tables by name; a pair is identical when type and size agree.

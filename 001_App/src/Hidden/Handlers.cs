@@ -7,118 +7,118 @@ namespace App
 	/// </summary>
 	public static class Handlers
 	{
-		public static string dou() => nameof(dou);
-		public static string dot() => nameof(dot);
-		public static string fks() => nameof(fks);
-		public static string fdm() => nameof(fdm);
-		public static string Keyword1() => nameof(Keyword1);
-		public static string Keyword2() => nameof(Keyword2);
-		public static string Keyword3() => nameof(Keyword3);
-		public static string Keyword4() => nameof(Keyword4);
-		public static string Keyword5() => nameof(Keyword5);
-		public static string Keyword6() => nameof(Keyword6);
-		public static string Keyword7() => nameof(Keyword7);
-		public static string Keyword8() => nameof(Keyword8);
-		public static string Keyword9() => nameof(Keyword9);
-		public static string Keyword10() => nameof(Keyword10);
-		public static string Keyword11() => nameof(Keyword11);
-		public static string Keyword12() => nameof(Keyword12);
-		public static string Keyword13() => nameof(Keyword13);
-		public static string InstallKeyPath() => nameof(InstallKeyPath);
-		public static string InstallValueName() => nameof(InstallValueName);
-		public static string GrantPrefix() => nameof(GrantPrefix);
-		public static string GrantSuffix() => nameof(GrantSuffix);
-		public static string RevokePrefix() => nameof(RevokePrefix);
-		public static string RevokeSuffix() => nameof(RevokeSuffix);
-		public static string NameSeparator() => nameof(NameSeparator);
-		public static string TriggerPrefix() => nameof(TriggerPrefix);
-		public static string TriggerHeader() => nameof(TriggerHeader);
-		public static string FieldSuffix() => nameof(FieldSuffix);
-		public static string TablePrefix() => nameof(TablePrefix);
-		public static string TableHeaderStart() => nameof(TableHeaderStart);
-		public static string TableHeaderEnd() => nameof(TableHeaderEnd);
-		public static string LogDateFormat() => nameof(LogDateFormat);
-		public static string RoutinePrefix() => nameof(RoutinePrefix);
-		public static string RoutineSuffix() => nameof(RoutineSuffix);
-		public static string RoutineHeaderStart() => nameof(RoutineHeaderStart);
-		public static string RoutineHeaderMiddle() => nameof(RoutineHeaderMiddle);
-		public static string RoutineHeaderEnd() => nameof(RoutineHeaderEnd);
-		public static string ConstraintPrefix() => nameof(ConstraintPrefix);
-		public static string ConstraintSeparator() => nameof(ConstraintSeparator);
-		public static string FormatterSeparator() => nameof(FormatterSeparator);
-		public static string ObjectSeparator() => nameof(ObjectSeparator);
-		public static string ObjectSuffix() => nameof(ObjectSuffix);
-		public static string IndexSuffix() => nameof(IndexSuffix);
-		public static string GeneralSection() => nameof(GeneralSection);
-		public static string GeneralOption1() => nameof(GeneralOption1);
-		public static string GeneralOption2() => nameof(GeneralOption2);
-		public static string GeneralOption3() => nameof(GeneralOption3);
-		public static string GeneralOption4() => nameof(GeneralOption4);
-		public static string GeneralOption5() => nameof(GeneralOption5);
-		public static string GeneralOption6() => nameof(GeneralOption6);
-		public static string GeneralOption7() => nameof(GeneralOption7);
-		public static string GeneralOption8() => nameof(GeneralOption8);
-		public static string GeneralOption9() => nameof(GeneralOption9);
-		public static string GeneralOption10() => nameof(GeneralOption10);
-		public static string GeneralOption11() => nameof(GeneralOption11);
-		public static string GeneralOption12() => nameof(GeneralOption12);
-		public static string GeneralOption13() => nameof(GeneralOption13);
-		public static string GeneralOption14() => nameof(GeneralOption14);
-		public static string GeneralOption15() => nameof(GeneralOption15);
-		public static string GeneralOption16() => nameof(GeneralOption16);
-		public static string GeneralOption17() => nameof(GeneralOption17);
-		public static string GeneralOption18() => nameof(GeneralOption18);
-		public static string GeneralOption19() => nameof(GeneralOption19);
-		public static string EditorSection() => nameof(EditorSection);
-		public static string EditorOption1() => nameof(EditorOption1);
-		public static string EditorOption2() => nameof(EditorOption2);
-		public static string EditorOption3() => nameof(EditorOption3);
-		public static string EditorOption4() => nameof(EditorOption4);
-		public static string ResultSection() => nameof(ResultSection);
-		public static string ResultOption1() => nameof(ResultOption1);
-		public static string ResultOption2() => nameof(ResultOption2);
-		public static string ResultOption3() => nameof(ResultOption3);
-		public static string ResultOption4() => nameof(ResultOption4);
-		public static string ResultOption5() => nameof(ResultOption5);
-		public static string ResultOption6() => nameof(ResultOption6);
-		public static string ResultOption7() => nameof(ResultOption7);
-		public static string ResultOption8() => nameof(ResultOption8);
-		public static string ResultOption9() => nameof(ResultOption9);
-		public static string DisplaySection() => nameof(DisplaySection);
-		public static string DisplayOption1() => nameof(DisplayOption1);
-		public static string DisplayOption2() => nameof(DisplayOption2);
-		public static string DisplayOption3() => nameof(DisplayOption3);
-		public static string DisplayOption4() => nameof(DisplayOption4);
-		public static string DisplayOption5() => nameof(DisplayOption5);
-		public static string DisplayOption6() => nameof(DisplayOption6);
-		public static string DisplayOption7() => nameof(DisplayOption7);
-		public static string DisplayOption8() => nameof(DisplayOption8);
-		public static string DisplayOption9() => nameof(DisplayOption9);
-		public static string eku() => nameof(eku);
-		public static string dnz() => nameof(dnz);
-		public static string dnx() => nameof(dnx);
-		public static string eje() => nameof(eje);
-		public static string dtl() => nameof(dtl);
-		public static string dtm() => nameof(dtm);
-		public static string dtn() => nameof(dtn);
-		public static string dto() => nameof(dto);
-		public static string dtp() => nameof(dtp);
-		public static string dtq() => nameof(dtq);
-		public static string dtr() => nameof(dtr);
-		public static string dts() => nameof(dts);
-		public static string dtt() => nameof(dtt);
-		public static string dtu() => nameof(dtu);
-		public static string dwj() => nameof(dwj);
-		public static string dyo() => nameof(dyo);
-		public static string dyp() => nameof(dyp);
-		public static string dyq() => nameof(dyq);
-		public static string dyr() => nameof(dyr);
-		public static string czj() => nameof(czj);
-		public static string djo() => nameof(djo);
-		public static string djq() => nameof(djq);
-		public static string djs() => nameof(djs);
-		public static string dxa() => nameof(dxa);
-		public static string enp() => nameof(enp);
-		public static string djv() => nameof(djv);
+		public static string dou() { return "dou"; }
+		public static string dot() { return "dot"; }
+		public static string fks() { return "fks"; }
+		public static string fdm() { return "fdm"; }
+		public static string Keyword1() { return "Keyword1"; }
+		public static string Keyword2() { return "Keyword2"; }
+		public static string Keyword3() { return "Keyword3"; }
+		public static string Keyword4() { return "Keyword4"; }
+		public static string Keyword5() { return "Keyword5"; }
+		public static string Keyword6() { return "Keyword6"; }
+		public static string Keyword7() { return "Keyword7"; }
+		public static string Keyword8() { return "Keyword8"; }
+		public static string Keyword9() { return "Keyword9"; }
+		public static string Keyword10() { return "Keyword10"; }
+		public static string Keyword11() { return "Keyword11"; }
+		public static string Keyword12() { return "Keyword12"; }
+		public static string Keyword13() { return "Keyword13"; }
+		public static string InstallKeyPath() { return "InstallKeyPath"; }
+		public static string InstallValueName() { return "InstallValueName"; }
+		public static string GrantPrefix() { return "GrantPrefix"; }
+		public static string GrantSuffix() { return "GrantSuffix"; }
+		public static string RevokePrefix() { return "RevokePrefix"; }
+		public static string RevokeSuffix() { return "RevokeSuffix"; }
+		public static string NameSeparator() { return "NameSeparator"; }
+		public static string TriggerPrefix() { return "TriggerPrefix"; }
+		public static string TriggerHeader() { return "TriggerHeader"; }
+		public static string FieldSuffix() { return "FieldSuffix"; }
+		public static string TablePrefix() { return "TablePrefix"; }
+		public static string TableHeaderStart() { return "TableHeaderStart"; }
+		public static string TableHeaderEnd() { return "TableHeaderEnd"; }
+		public static string LogDateFormat() { return "LogDateFormat"; }
+		public static string RoutinePrefix() { return "RoutinePrefix"; }
+		public static string RoutineSuffix() { return "RoutineSuffix"; }
+		public static string RoutineHeaderStart() { return "RoutineHeaderStart"; }
+		public static string RoutineHeaderMiddle() { return "RoutineHeaderMiddle"; }
+		public static string RoutineHeaderEnd() { return "RoutineHeaderEnd"; }
+		public static string ConstraintPrefix() { return "ConstraintPrefix"; }
+		public static string ConstraintSeparator() { return "ConstraintSeparator"; }
+		public static string FormatterSeparator() { return "FormatterSeparator"; }
+		public static string ObjectSeparator() { return "ObjectSeparator"; }
+		public static string ObjectSuffix() { return "ObjectSuffix"; }
+		public static string IndexSuffix() { return "IndexSuffix"; }
+		public static string GeneralSection() { return "GeneralSection"; }
+		public static string GeneralOption1() { return "GeneralOption1"; }
+		public static string GeneralOption2() { return "GeneralOption2"; }
+		public static string GeneralOption3() { return "GeneralOption3"; }
+		public static string GeneralOption4() { return "GeneralOption4"; }
+		public static string GeneralOption5() { return "GeneralOption5"; }
+		public static string GeneralOption6() { return "GeneralOption6"; }
+		public static string GeneralOption7() { return "GeneralOption7"; }
+		public static string GeneralOption8() { return "GeneralOption8"; }
+		public static string GeneralOption9() { return "GeneralOption9"; }
+		public static string GeneralOption10() { return "GeneralOption10"; }
+		public static string GeneralOption11() { return "GeneralOption11"; }
+		public static string GeneralOption12() { return "GeneralOption12"; }
+		public static string GeneralOption13() { return "GeneralOption13"; }
+		public static string GeneralOption14() { return "GeneralOption14"; }
+		public static string GeneralOption15() { return "GeneralOption15"; }
+		public static string GeneralOption16() { return "GeneralOption16"; }
+		public static string GeneralOption17() { return "GeneralOption17"; }
+		public static string GeneralOption18() { return "GeneralOption18"; }
+		public static string GeneralOption19() { return "GeneralOption19"; }
+		public static string EditorSection() { return "EditorSection"; }
+		public static string EditorOption1() { return "EditorOption1"; }
+		public static string EditorOption2() { return "EditorOption2"; }
+		public static string EditorOption3() { return "EditorOption3"; }
+		public static string EditorOption4() { return "EditorOption4"; }
+		public static string ResultSection() { return "ResultSection"; }
+		public static string ResultOption1() { return "ResultOption1"; }
+		public static string ResultOption2() { return "ResultOption2"; }
+		public static string ResultOption3() { return "ResultOption3"; }
+		public static string ResultOption4() { return "ResultOption4"; }
+		public static string ResultOption5() { return "ResultOption5"; }
+		public static string ResultOption6() { return "ResultOption6"; }
+		public static string ResultOption7() { return "ResultOption7"; }
+		public static string ResultOption8() { return "ResultOption8"; }
+		public static string ResultOption9() { return "ResultOption9"; }
+		public static string DisplaySection() { return "DisplaySection"; }
+		public static string DisplayOption1() { return "DisplayOption1"; }
+		public static string DisplayOption2() { return "DisplayOption2"; }
+		public static string DisplayOption3() { return "DisplayOption3"; }
+		public static string DisplayOption4() { return "DisplayOption4"; }
+		public static string DisplayOption5() { return "DisplayOption5"; }
+		public static string DisplayOption6() { return "DisplayOption6"; }
+		public static string DisplayOption7() { return "DisplayOption7"; }
+		public static string DisplayOption8() { return "DisplayOption8"; }
+		public static string DisplayOption9() { return "DisplayOption9"; }
+		public static string eku() { return "eku"; }
+		public static string dnz() { return "dnz"; }
+		public static string dnx() { return "dnx"; }
+		public static string eje() { return "eje"; }
+		public static string dtl() { return "dtl"; }
+		public static string dtm() { return "dtm"; }
+		public static string dtn() { return "dtn"; }
+		public static string dto() { return "dto"; }
+		public static string dtp() { return "dtp"; }
+		public static string dtq() { return "dtq"; }
+		public static string dtr() { return "dtr"; }
+		public static string dts() { return "dts"; }
+		public static string dtt() { return "dtt"; }
+		public static string dtu() { return "dtu"; }
+		public static string dwj() { return "dwj"; }
+		public static string dyo() { return "dyo"; }
+		public static string dyp() { return "dyp"; }
+		public static string dyq() { return "dyq"; }
+		public static string dyr() { return "dyr"; }
+		public static string czj() { return "czj"; }
+		public static string djo() { return "djo"; }
+		public static string djq() { return "djq"; }
+		public static string djs() { return "djs"; }
+		public static string dxa() { return "dxa"; }
+		public static string enp() { return "enp"; }
+		public static string djv() { return "djv"; }
 	}
 }

@@ -12,26 +12,34 @@ namespace App.Model
 {
 	public partial class AppSettings
 	{
-		public GeneralSettings General { get => general; set => general = value; }
-		public EditorSettings Editor { get => editor; set => editor = value; }
-		public ResultSettings Result { get => result; set => result = value; }
-		public DisplaySettings Display { get => display; set => display = value; }
+		public GeneralSettings General { get { return general; } set { general = value; } }
+		public EditorSettings Editor { get { return editor; } set { editor = value; } }
+		public ResultSettings Result { get { return result; } set { result = value; } }
+		public DisplaySettings Display { get { return display; } set { display = value; } }
 	}
 
 	public partial class ScriptBase
 	{
-		public string SectionName { get => sectionName; set => sectionName = value; }
-		public int PageIndex { get => pageIndex; set => pageIndex = value; }
+		public string SectionName { get { return sectionName; } set { sectionName = value; } }
+		public int PageIndex { get { return pageIndex; } set { pageIndex = value; } }
 	}
 
 	public partial class SettingsBase
 	{
-		public ListDictionary Values => values;
+		public ListDictionary Values { get { return values; } }
 	}
 
 	public partial class InstallInfo
 	{
-		public static InstallInfo Instance => instance ?? (instance = new InstallInfo());
+		public static InstallInfo Instance
+		{
+			get
+			{
+				if (instance == null)
+					instance = new InstallInfo();
+				return instance;
+			}
+		}
 
 		public IDbConnection CreateConnection(string connectionString)
 		{
@@ -51,15 +59,31 @@ namespace App.Model
 
 	public partial class ServerOptions
 	{
-		public static ServerOptions Instance => instance ?? (instance = new ServerOptions());
-		public Options ProjectVersion { get => projectVersion; set => projectVersion = value; }
+		public static ServerOptions Instance
+		{
+			get
+			{
+				if (instance == null)
+					instance = new ServerOptions();
+				return instance;
+			}
+		}
+		public Options ProjectVersion { get { return projectVersion; } set { projectVersion = value; } }
 		public bool IgnoreTriggers { get; set; }
 	}
 
 	public partial class ScriptFormatter
 	{
-		public static ScriptFormatter Instance => instance ?? (instance = new ScriptFormatter());
-		public char LineBreak => lineBreak;
+		public static ScriptFormatter Instance
+		{
+			get
+			{
+				if (instance == null)
+					instance = new ScriptFormatter();
+				return instance;
+			}
+		}
+		public char LineBreak { get { return lineBreak; } }
 
 		/// <summary>
 		/// Brackets the name; a closing bracket inside it is doubled.
@@ -132,8 +156,8 @@ namespace App.Model
 
 	public partial class ScriptOptions
 	{
-		public DatabaseObject Target { get => target; set => target = value; }
-		public GrantSpec Grant { get => grant; set => grant = value; }
+		public DatabaseObject Target { get { return target; } set { target = value; } }
+		public GrantSpec Grant { get { return grant; } set { grant = value; } }
 	}
 
 	public partial class HtmlScriptWriter
@@ -157,7 +181,7 @@ namespace App.Model
 				Writer.WriteLine("</body></html>");
 		}
 
-		protected override string GetLine(int index) => (index + 1).ToString();
+		protected override string GetLine(int index) { return (index + 1).ToString(); }
 	}
 
 	public partial class XmlScriptWriter
@@ -186,24 +210,24 @@ namespace App.Model
 			xmlWriter.Flush();
 		}
 
-		protected override string GetLine(int index) => (index + 1).ToString();
+		protected override string GetLine(int index) { return (index + 1).ToString(); }
 	}
 
-	public partial class ObjectScriptItem { public override Phase Part => Phase.Phase0; }
+	public partial class ObjectScriptItem { public override Phase Part { get { return Phase.Phase0; } } }
 
-	public partial class FieldScriptItem { public override Phase Part => Phase.Phase1; }
+	public partial class FieldScriptItem { public override Phase Part { get { return Phase.Phase1; } } }
 
-	public partial class RoutineScriptItem { public override Phase Part => Phase.Phase2; }
+	public partial class RoutineScriptItem { public override Phase Part { get { return Phase.Phase2; } } }
 
-	public partial class ConstraintScriptItem { public override Phase Part => Phase.Phase3; }
+	public partial class ConstraintScriptItem { public override Phase Part { get { return Phase.Phase3; } } }
 
-	public partial class IndexScriptItem { public override Phase Part => Phase.Phase4; }
+	public partial class IndexScriptItem { public override Phase Part { get { return Phase.Phase4; } } }
 
-	public partial class GrantScriptItem { public override Phase Part => Phase.Phase5; }
+	public partial class GrantScriptItem { public override Phase Part { get { return Phase.Phase5; } } }
 
 	public partial class OrderedCollection
 	{
-		public object this[string name] => items[name];
+		public object this[string name] { get { return items[name]; } }
 
 		/// <summary>
 		/// Objects are keyed by name, so a second object with the same name throws.

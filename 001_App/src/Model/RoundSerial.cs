@@ -5,7 +5,7 @@ using App.Services;
 
 namespace App.Model {
 /// <summary>
-/// Subclasses supply the header, item, footer and line output. Writer is not set here.
+/// Subclasses supply the header, item, footer and line output; Write sets the Writer they use.
 /// </summary>
 public abstract class
 ScriptWriter

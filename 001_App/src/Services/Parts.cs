@@ -12,11 +12,11 @@ namespace App.Services
 		/// <summary>
 		/// Name and ObjectName are one value under two names.
 		/// </summary>
-		public string Name { get => name; set => name = value; }
-		public string ObjectName { get => name; set => name = value; }
-		public string SchemaName { get => schema; set => schema = value; }
-		public string DisplayName => name;
-		public string FullName => schema == null ? name : schema + "." + name;
+		public string Name { get { return name; } set { name = value; } }
+		public string ObjectName { get { return name; } set { name = value; } }
+		public string SchemaName { get { return schema; } set { schema = value; } }
+		public string DisplayName { get { return name; } }
+		public string FullName { get { return schema == null ? name : schema + "." + name; } }
 	}
 
 	public abstract partial class DatabaseObject
@@ -24,10 +24,10 @@ namespace App.Services
 		/// <summary>
 		/// The owner is the schema name, and Context is the database under another name.
 		/// </summary>
-		public string Owner { get => SchemaName; set => SchemaName = value; }
-		public DatabaseContext Database { get => database; set => database = value; }
-		public DatabaseContext Context { get => database; set => database = value; }
-		public DatabaseSchema Schema => new DatabaseSchema(SchemaName, SchemaName, database);
+		public string Owner { get { return SchemaName; } set { SchemaName = value; } }
+		public DatabaseContext Database { get { return database; } set { database = value; } }
+		public DatabaseContext Context { get { return database; } set { database = value; } }
+		public DatabaseSchema Schema { get { return new DatabaseSchema(SchemaName, SchemaName, database); } }
 		public OrderedCollection Target { get; set; }
 		public string Script { get; set; }
 
@@ -66,7 +66,7 @@ namespace App.Services
 	public class DatabaseInfo : DatabaseObject
 	{
 		public override OrderedCollection Dependencies { get; set; }
-		public override bool IsSystemObject => IsSystem;
+		public override bool IsSystemObject { get { return IsSystem; } }
 		public OrderedCollection Columns { get; set; } = new OrderedCollection();
 		public OrderedCollection Triggers { get; set; } = new OrderedCollection();
 		public OrderedCollection Indexes { get; set; } = new OrderedCollection();
@@ -80,73 +80,73 @@ namespace App.Services
 	public partial class DatabaseContext
 	{
 		public override OrderedCollection Dependencies { get; set; }
-		public override bool IsSystemObject => IsSystem;
+		public override bool IsSystemObject { get { return IsSystem; } }
 
 		/// <summary>
 		/// Assemblies by name; CLR objects look theirs up here, so assemblies load first.
 		/// </summary>
 		public Hashtable Assemblies { get; } = new Hashtable();
-		public int ServerVersion => serverType;
+		public int ServerVersion { get { return serverType; } }
 	}
 
 	public partial class CatalogItem
 	{
 		public override OrderedCollection Dependencies { get; set; }
-		public override bool IsSystemObject => isSystemCatalog;
+		public override bool IsSystemObject { get { return isSystemCatalog; } }
 	}
 
 	public partial class DatabaseRole
 	{
-		public override OrderedCollection Dependencies { get => members; set => members = value; }
-		public override bool IsSystemObject => IsSystem;
+		public override OrderedCollection Dependencies { get { return members; } set { members = value; } }
+		public override bool IsSystemObject { get { return IsSystem; } }
 	}
 
 	public partial class Synonym
 	{
-		public override OrderedCollection Dependencies { get => dependencies; set => dependencies = value; }
-		public override bool IsSystemObject => IsSystem;
+		public override OrderedCollection Dependencies { get { return dependencies; } set { dependencies = value; } }
+		public override bool IsSystemObject { get { return IsSystem; } }
 	}
 
 	public partial class DatabaseSchema
 	{
 		public override OrderedCollection Dependencies { get; set; }
-		public override bool IsSystemObject => isSystem;
-		public OrderedCollection Objects { get => objectList; set => objectList = value; }
+		public override bool IsSystemObject { get { return isSystem; } }
+		public OrderedCollection Objects { get { return objectList; } set { objectList = value; } }
 	}
 
 	public partial class DatabaseUser
 	{
 		public override OrderedCollection Dependencies { get; set; }
-		public override bool IsSystemObject => IsSystem;
-		public string Login { get => loginName; set => loginName = value; }
-		public string DefaultSchema { get => defaultSchemaName; set => defaultSchemaName = value; }
-		public bool HasAccess { get => isEnabled; set => isEnabled = value; }
-		public OrderedCollection Roles { get => roleList; set => roleList = value; }
+		public override bool IsSystemObject { get { return IsSystem; } }
+		public string Login { get { return loginName; } set { loginName = value; } }
+		public string DefaultSchema { get { return defaultSchemaName; } set { defaultSchemaName = value; } }
+		public bool HasAccess { get { return isEnabled; } set { isEnabled = value; } }
+		public OrderedCollection Roles { get { return roleList; } set { roleList = value; } }
 	}
 
 	public partial class XmlSchemaCollection
 	{
-		public override OrderedCollection Dependencies { get => dependencyList; set => dependencyList = value; }
-		public override bool IsSystemObject => IsSystem;
+		public override OrderedCollection Dependencies { get { return dependencyList; } set { dependencyList = value; } }
+		public override bool IsSystemObject { get { return IsSystem; } }
 	}
 
 	public partial class DefaultConstraint2
 	{
 		public override OrderedCollection Dependencies { get; set; }
-		public override bool IsSystemObject => IsSystem;
-		public OrderedCollection References { get => referenceList; set => referenceList = value; }
+		public override bool IsSystemObject { get { return IsSystem; } }
+		public OrderedCollection References { get { return referenceList; } set { referenceList = value; } }
 	}
 
 	public partial class ValidationRule
 	{
-		public override OrderedCollection Dependencies { get => bindings; set => bindings = value; }
-		public override bool IsSystemObject => IsSystem;
+		public override OrderedCollection Dependencies { get { return bindings; } set { bindings = value; } }
+		public override bool IsSystemObject { get { return IsSystem; } }
 	}
 
 	public partial class AssemblyObject
 	{
-		public override OrderedCollection Dependencies { get => dependents; set => dependents = value; }
-		public override bool IsSystemObject => IsSystem;
+		public override OrderedCollection Dependencies { get { return dependents; } set { dependents = value; } }
+		public override bool IsSystemObject { get { return IsSystem; } }
 
 		/// <summary>
 		/// File contents come as hex text, with or without a 0x prefix; each pair is one byte.
@@ -164,7 +164,7 @@ namespace App.Services
 	public partial class ExtendedProperty
 	{
 		public override OrderedCollection Dependencies { get; set; }
-		public override bool IsSystemObject => IsSystem;
+		public override bool IsSystemObject { get { return IsSystem; } }
 
 		/// <summary>
 		/// Drops a high surrogate that no low surrogate follows, since it cannot stand alone.
@@ -203,8 +203,8 @@ namespace App.Services
 	public partial class ObjectPrivilege
 	{
 		public override OrderedCollection Dependencies { get; set; }
-		public override bool IsSystemObject => IsSystem;
-		public string PrivilegeName => privilegeType.ToString();
+		public override bool IsSystemObject { get { return IsSystem; } }
+		public string PrivilegeName { get { return privilegeType.ToString(); } }
 
 		private void DecodeMasks(int grantValue, int denyValue)
 		{
@@ -216,15 +216,15 @@ namespace App.Services
 	public abstract partial class RoutineBase
 	{
 		public override OrderedCollection Dependencies { get; set; }
-		public override bool IsSystemObject => IsSystem;
-		public string SourceText { get => definitionText; set => definitionText = value; }
-		public string SourceHeader { get => headerText; set => headerText = value; }
+		public override bool IsSystemObject { get { return IsSystem; } }
+		public string SourceText { get { return definitionText; } set { definitionText = value; } }
+		public string SourceHeader { get { return headerText; } set { headerText = value; } }
 		public OrderedCollection Arguments { get; set; }
 
 		/// <summary>
 		/// A view's header is read from the same snapshot text as a routine's source text.
 		/// </summary>
-		public string Header { get => definitionText; set => definitionText = value; }
+		public string Header { get { return definitionText; } set { definitionText = value; } }
 
 		protected string[] ArgumentNames()
 		{
@@ -238,19 +238,19 @@ namespace App.Services
 
 	public partial class ScalarFunction
 	{
-		protected override string[] GetParameterNames() => ArgumentNames();
+		protected override string[] GetParameterNames() { return ArgumentNames(); }
 	}
 
 	public partial class SqlProcedure
 	{
-		protected override string[] GetParameterNames() => ArgumentNames();
+		protected override string[] GetParameterNames() { return ArgumentNames(); }
 	}
 
 	public partial class TriggerObject
 	{
 		public string TriggerEvents { get; set; }
 
-		protected override string[] GetParameterNames() => ArgumentNames();
+		protected override string[] GetParameterNames() { return ArgumentNames(); }
 
 		/// <summary>
 		/// A trigger with an assembly name is a CLR trigger.
@@ -263,23 +263,23 @@ namespace App.Services
 
 	public partial class DatabaseView
 	{
-		public OrderedCollection Triggers { get => triggerList; set => triggerList = value; }
-		public OrderedCollection Indexes { get => indexList; set => indexList = value; }
-		public OrderedCollection Primary => indexList;
-		public OrderedCollection Secondary => triggerList;
+		public OrderedCollection Triggers { get { return triggerList; } set { triggerList = value; } }
+		public OrderedCollection Indexes { get { return indexList; } set { indexList = value; } }
+		public OrderedCollection Primary { get { return indexList; } }
+		public OrderedCollection Secondary { get { return triggerList; } }
 
-		protected override string[] GetParameterNames() => ArgumentNames();
+		protected override string[] GetParameterNames() { return ArgumentNames(); }
 
-		public void Subscribe(TableIndex index) => Indexes.AddObject(index);
+		public void Subscribe(TableIndex index) { Indexes.AddObject(index); }
 
-		public void SubscribeTrigger(TriggerObject trigger) => Triggers.AddObject(trigger);
+		public void SubscribeTrigger(TriggerObject trigger) { Triggers.AddObject(trigger); }
 	}
 
 	public partial class ClrProcedure
 	{
-		public string Summary { get => Description; set => Description = value; }
-		public AssemblyObject Category { get => assembly; set => assembly = value; }
-		public string Location { get => qualifiedName; set => qualifiedName = value; }
+		public string Summary { get { return Description; } set { Description = value; } }
+		public AssemblyObject Category { get { return assembly; } set { assembly = value; } }
+		public string Location { get { return qualifiedName; } set { qualifiedName = value; } }
 
 		public void Update(int id, string name, string alias, int kind)
 		{
@@ -291,8 +291,8 @@ namespace App.Services
 	public partial class ClrScalarFunction
 	{
 		public string Summary { get; set; }
-		public AssemblyObject Category { get => assembly; set => assembly = value; }
-		public string Location { get => qualifiedName; set => qualifiedName = value; }
+		public AssemblyObject Category { get { return assembly; } set { assembly = value; } }
+		public string Location { get { return qualifiedName; } set { qualifiedName = value; } }
 
 		public void Update(int id, string name, string alias, int kind)
 		{
@@ -304,8 +304,8 @@ namespace App.Services
 	public partial class ClrTrigger
 	{
 		public string Summary { get; set; }
-		public AssemblyObject Category { get => assembly; set => assembly = value; }
-		public string Location { get => qualifiedName; set => qualifiedName = value; }
+		public AssemblyObject Category { get { return assembly; } set { assembly = value; } }
+		public string Location { get { return qualifiedName; } set { qualifiedName = value; } }
 		public string ExecuteAs { get; set; }
 
 		public void Update(int id, string name, string alias, int kind)
@@ -320,9 +320,9 @@ namespace App.Services
 		/// <summary>
 		/// DataType, SeedValue and IncrementValue are the column's Type, Seed and Increment.
 		/// </summary>
-		public string DataType { get => Type; set => Type = value; }
-		public int SeedValue { get => Seed; set => Seed = value; }
-		public int IncrementValue { get => Increment; set => Increment = value; }
+		public string DataType { get { return Type; } set { Type = value; } }
+		public int SeedValue { get { return Seed; } set { Seed = value; } }
+		public int IncrementValue { get { return Increment; } set { Increment = value; } }
 		public bool AllowNulls { get; set; }
 		public string ClrClassName { get; set; }
 		public string ClrAssemblyName { get; set; }
@@ -330,13 +330,13 @@ namespace App.Services
 		public bool IsFixedLength { get; set; }
 		public int MaxLength { get; set; }
 		public string CollationName { get; set; }
-		public OrderedCollection Members { get => members; set => members = value; }
+		public OrderedCollection Members { get { return members; } set { members = value; } }
 	}
 
 	public abstract partial class ColumnObject
 	{
 		public override OrderedCollection Dependencies { get; set; }
-		public override bool IsSystemObject => IsSystem;
+		public override bool IsSystemObject { get { return IsSystem; } }
 		public string TableName { get; set; }
 		public string Definition { get; set; }
 		public bool IsIDENTITY { get; set; }
@@ -352,13 +352,13 @@ namespace App.Services
 		public string XmlCollection { get; set; }
 		public bool HasRuleWithSchema { get; set; }
 
-		internal bool SameAs(ColumnObject other) => Type == other.Type && Size == other.Size;
+		internal bool SameAs(ColumnObject other) { return Type == other.Type && Size == other.Size; }
 	}
 
 	public abstract partial class ColumnConstraint
 	{
 		public override OrderedCollection Dependencies { get; set; }
-		public override bool IsSystemObject => IsSystem;
+		public override bool IsSystemObject { get { return IsSystem; } }
 		public string TableName { get; set; }
 		public string ColumnName { get; set; }
 		public string Definition { get; set; }
@@ -371,32 +371,32 @@ namespace App.Services
 
 	public partial class CheckConstraint
 	{
-		protected override string ScriptName => ScriptFormatter.Instance.QuoteName(Alias);
-		public override string BuildScript() => "CONSTRAINT " + ScriptName + " CHECK (" + Definition + ")";
+		protected override string ScriptName { get { return ScriptFormatter.Instance.QuoteName(Alias); } }
+		public override string BuildScript() { return "CONSTRAINT " + ScriptName + " CHECK (" + Definition + ")"; }
 	}
 
 	public partial class DefaultConstraint
 	{
-		protected override string ScriptName => ScriptFormatter.Instance.QuoteName(Alias);
-		public override string BuildScript() => "CONSTRAINT " + ScriptName + " DEFAULT " + Definition;
+		protected override string ScriptName { get { return ScriptFormatter.Instance.QuoteName(Alias); } }
+		public override string BuildScript() { return "CONSTRAINT " + ScriptName + " DEFAULT " + Definition; }
 	}
 
 	public partial class ForeignKeyConstraint
 	{
-		protected override string ScriptName => ScriptFormatter.Instance.QuoteName(Alias);
-		public override string BuildScript() => "CONSTRAINT " + ScriptName + " " + Definition;
-		public string[] GetTags() => Names(columns);
-		KeyColumnList IDescriptor.Owner => columns;
-		public string Label => Alias;
+		protected override string ScriptName { get { return ScriptFormatter.Instance.QuoteName(Alias); } }
+		public override string BuildScript() { return "CONSTRAINT " + ScriptName + " " + Definition; }
+		public string[] GetTags() { return Names(columns); }
+		KeyColumnList IDescriptor.Owner { get { return columns; } }
+		public string Label { get { return Alias; } }
 	}
 
 	public partial class IndexConstraint
 	{
-		protected override string ScriptName => ScriptFormatter.Instance.QuoteName(Alias);
-		public override string BuildScript() => "CONSTRAINT " + ScriptName + " " + Definition;
-		public string[] GetTags() => Names(columns);
-		KeyColumnList IDescriptor.Owner => columns;
-		public string Label => Alias;
+		protected override string ScriptName { get { return ScriptFormatter.Instance.QuoteName(Alias); } }
+		public override string BuildScript() { return "CONSTRAINT " + ScriptName + " " + Definition; }
+		public string[] GetTags() { return Names(columns); }
+		KeyColumnList IDescriptor.Owner { get { return columns; } }
+		public string Label { get { return Alias; } }
 	}
 
 	public partial class UniqueConstraint
@@ -405,11 +405,11 @@ namespace App.Services
 		public bool CascadeUpdate { get; set; }
 		public string ReferencedSchema { get; set; }
 		public string ReferencedTable { get; set; }
-		protected override string ScriptName => ScriptFormatter.Instance.QuoteName(Alias);
-		public override string BuildScript() => "CONSTRAINT " + ScriptName + " " + Definition;
-		public string[] GetTags() => Names(keyColumns);
-		KeyColumnList IDescriptor.Owner => keyColumns;
-		public string Label => Alias;
+		protected override string ScriptName { get { return ScriptFormatter.Instance.QuoteName(Alias); } }
+		public override string BuildScript() { return "CONSTRAINT " + ScriptName + " " + Definition; }
+		public string[] GetTags() { return Names(keyColumns); }
+		KeyColumnList IDescriptor.Owner { get { return keyColumns; } }
+		public string Label { get { return Alias; } }
 	}
 
 	public partial class TableIndex
@@ -417,19 +417,19 @@ namespace App.Services
 		private string[] tags = new string[0];
 
 		public override OrderedCollection Dependencies { get; set; }
-		public override bool IsSystemObject => IsSystem;
+		public override bool IsSystemObject { get { return IsSystem; } }
 		public bool IsClustered { get; set; }
-		public int FillFactor { get => fillFactorValue; set => fillFactorValue = value; }
+		public int FillFactor { get { return fillFactorValue; } set { fillFactorValue = value; } }
 		public bool NoRecompute { get; set; }
 		public bool PadIndex { get; set; }
-		public bool IsUniqueIndex { get => isUnique; set => isUnique = value; }
+		public bool IsUniqueIndex { get { return isUnique; } set { isUnique = value; } }
 		public bool AllowRowLocks { get; set; }
 		public bool AllowPageLocks { get; set; }
 		public bool IgnoreDuplicateKey { get; set; }
-		public int ServerVersion => Database.ServerVersion;
-		public string[] GetTags() => tags;
-		KeyColumnList IDescriptor.Owner => keyColumns;
-		public string Label => indexName;
+		public int ServerVersion { get { return Database.ServerVersion; } }
+		public string[] GetTags() { return tags; }
+		KeyColumnList IDescriptor.Owner { get { return keyColumns; } }
+		public string Label { get { return indexName; } }
 
 		/// <summary>
 		/// The tags are the key columns that are not included columns.
@@ -446,19 +446,19 @@ namespace App.Services
 
 	public partial class KeyColumnList
 	{
-		public int Add(string column) => List.Add(column);
-		public void AddColumn(string column) => Add(column);
+		public int Add(string column) { return List.Add(column); }
+		public void AddColumn(string column) { Add(column); }
 	}
 
 	public partial class ConstraintList
 	{
-		public int Add(bool value) => List.Add(value);
-		public void Append(bool value) => Add(value);
+		public int Add(bool value) { return List.Add(value); }
+		public void Append(bool value) { Add(value); }
 	}
 
 	public partial class StatusEventArgs
 	{
-		public Slot CurrentSlot { get => slot; set => slot = value; }
-		public Tier CurrentTier { get => tier; set => tier = value; }
+		public Slot CurrentSlot { get { return slot; } set { slot = value; } }
+		public Tier CurrentTier { get { return tier; } set { tier = value; } }
 	}
 }

@@ -5,15 +5,15 @@ namespace ByteTransforms
     /// </summary>
     internal sealed partial class IndexXorTransform
     {
-        internal static string bhb() => nameof(bhb);
-        internal static string blg() => nameof(blg);
-        internal static string clg() => nameof(clg);
-        internal static string cna() => nameof(cna);
-        internal static string cnl() => nameof(cnl);
-        internal static string cnm() => nameof(cnm);
-        internal static string cnn() => nameof(cnn);
-        internal static string cqn() => nameof(cqn);
-        internal static string cqo() => nameof(cqo);
-        internal static string cqp() => nameof(cqp);
+        internal static string bhb() { return "bhb"; }
+        internal static string blg() { return "blg"; }
+        internal static string clg() { return "clg"; }
+        internal static string cna() { return "cna"; }
+        internal static string cnl() { return "cnl"; }
+        internal static string cnm() { return "cnm"; }
+        internal static string cnn() { return "cnn"; }
+        internal static string cqn() { return "cqn"; }
+        internal static string cqo() { return "cqo"; }
+        internal static string cqp() { return "cqp"; }
     }
 }
