@@ -87,14 +87,21 @@ public class BuildAndCompareTests
 		target.Columns.AddObject(new TableColumn("Sized", db, "varchar", 20, false));
 		source.Columns.AddObject(new TableColumn("Old", db, "int", false));
 		target.Columns.AddObject(new TableColumn("New", db, "int", false));
+		foreach (string name in new[] { "Nulls", "Collation", "Seed", "Increment" })
+		{
+			source.Columns.AddObject(new TableColumn(name, "dbo", db, "varchar", 10, 1, 1, false, "A"));
+			target.Columns.AddObject(new TableColumn(name, "dbo", db, "varchar", 10, name == "Seed" ? 2 : 1, name == "Increment" ? 2 : 1, name == "Nulls", name == "Collation" ? "B" : "A"));
+		}
 		DatabaseObjectNode node = new DatabaseObjectNode(source, target);
 		Assert.NotNull(node.Identical["Same"]);
 		Assert.NotNull(node.Different["Sized"]);
 		Assert.NotNull(node.SourceOnly["Old"]);
 		Assert.NotNull(node.TargetOnly["New"]);
 		Assert.Single(node.Identical);
-		Assert.Single(node.Different);
+		Assert.Equal(new[] { "Sized", "Nulls", "Collation", "Seed", "Increment" }, Array.ConvertAll(TestHelpers.List(node.Different).ToArray(), c => ((TableColumn)c).Name));
 		Assert.Equal(Anchor.None, node.Kind);
+		Assert.Equal(7, TestHelpers.List(new DatabaseObjectNode(source, null).SourceOnly).Count);
+		Assert.Equal(7, TestHelpers.List(new DatabaseObjectNode(null, target).TargetOnly).Count);
 	}
 
 	[Fact]
@@ -109,6 +116,10 @@ public class BuildAndCompareTests
 		Assert.Same(target.Indexes["b"], ((TextNode)node.Indexes["b"]).target);
 		Assert.Null(((TextNode)node.Indexes["a"]).target);
 		Assert.IsType<ColumnNode>(node.Columns["t"]);
+		SchemaNode sourceOnly = new SchemaNode(source, null);
+		Assert.Null(((TextNode)sourceOnly.Indexes["b"]).target);
+		Assert.NotNull(sourceOnly.Columns["t"]);
+		Assert.Same(target.Indexes["c"], ((TextNode)new SchemaNode(null, target).Indexes["c"]).target);
 	}
 
 	[Fact]

@@ -153,6 +153,7 @@ public class ModelLoadTests
 		Assert.Equal(new byte[] { 0xAB, 0x01 }, value("dyq", "0xAB01", null));
 		Assert.Equal("0xZZ", value("dyq", "0xZZ", null));
 		Assert.Equal("text", value("other", "te\uD800xt", null));
+		Assert.Null(value("other", null, null));
 
 		Func<string, string, DatabaseObject> parent = (level3, name) =>
 			new ExtendedProperty(table, new SerializedProperty { PropertyValue = "", Level2Type = "djo", Level3Type = level3, Level3Name = name }).parentObject;
@@ -192,12 +193,8 @@ public class ModelLoadTests
 		Assert.Equal("Run", clr.AssemblyMethod);
 		Assert.Equal("Lib", clr.AssemblyName);
 
-		UserDefinedType type = new UserDefinedType("Money", "dbo", db, "decimal", 9, 1, 2, true, "Latin1") { AllowNulls = true, MaxLength = 9 };
-		UserType serialized = type.Serialized;
-		Assert.Equal("decimal", serialized.Type);
-		Assert.Equal(1, serialized.Seed);
-		Assert.Equal(2, serialized.Increment);
-		Assert.True(serialized.AllowNulls);
+		UserType serialized = new UserDefinedType("Code", "dbo", db, "varchar", 20, 1, 2, true, "Latin1_General_BIN").Serialized;
+		Assert.Equal(new object[] { "varchar", 1, 2, true, 20, "Latin1_General_BIN" }, new object[] { serialized.Type, serialized.Seed, serialized.Increment, serialized.AllowNulls, serialized.MaxLength, serialized.CollationName });
 		Assert.False(serialized.Clr);
 
 		UserType clrType = new ClrUserType("Point", "dbo", db, assembly, "Geo.Point").Serialized;

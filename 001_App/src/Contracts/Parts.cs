@@ -63,14 +63,16 @@ namespace App.Contracts
 		public OrderedCollection Columns { get { return columns; } set { columns = value; } }
 
 		/// <summary>
-		/// One index node per index name and one trigger node per trigger name of the two views.
+		/// One index node per index name and one trigger node per trigger name of the two views; a
+		/// missing view has none.
 		/// </summary>
 		private void Load(DatabaseView source, DatabaseView target)
 		{
 			Initialize(source, target);
-			foreach (object[] pair in Pair(source.Indexes, target.Indexes))
+			OrderedCollection none = new OrderedCollection();
+			foreach (object[] pair in Pair(source == null ? none : source.Indexes, target == null ? none : target.Indexes))
 				Indexes.AddObject(new TextNode((TableIndex)pair[0], (TableIndex)pair[1]));
-			foreach (object[] pair in Pair(source.Triggers, target.Triggers))
+			foreach (object[] pair in Pair(source == null ? none : source.Triggers, target == null ? none : target.Triggers))
 				Columns.AddObject(new ColumnNode((TriggerObject)pair[0], (TriggerObject)pair[1]));
 		}
 	}
@@ -83,12 +85,14 @@ namespace App.Contracts
 		public OrderedCollection Identical { get { return identical; } set { identical = value; } }
 
 		/// <summary>
-		/// Sorts the columns of the two tables by name; a pair is identical when type and size agree.
+		/// Sorts the columns of the two tables by name; a pair is identical when every column value
+		/// agrees, and a missing table has no columns.
 		/// </summary>
 		private void Load(DatabaseInfo source, DatabaseInfo target)
 		{
 			Initialize(source, target);
-			foreach (object[] pair in Pair(source.Columns, target.Columns))
+			OrderedCollection none = new OrderedCollection();
+			foreach (object[] pair in Pair(source == null ? none : source.Columns, target == null ? none : target.Columns))
 			{
 				if (pair[1] == null)
 					SourceOnly.AddObject(pair[0]);

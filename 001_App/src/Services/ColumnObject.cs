@@ -41,8 +41,8 @@ namespace App.Services
 
 		protected string Type;
 
-		private bool isNullable;
+		protected bool isNullable;
 
-		private string collation;
+		protected string collation;
 	}
 }

@@ -167,10 +167,13 @@ namespace App.Services
 		public override bool IsSystemObject { get { return IsSystem; } }
 
 		/// <summary>
-		/// Drops a high surrogate that no low surrogate follows, since it cannot stand alone.
+		/// Drops a high surrogate that no low surrogate follows, since it cannot stand alone; a null
+		/// value stays null.
 		/// </summary>
 		private static string DecodeValue(string value)
 		{
+			if (value == null)
+				return null;
 			StringBuilder text = new StringBuilder(value.Length);
 			for (int i = 0; i < value.Length; i++)
 			{
@@ -318,18 +321,19 @@ namespace App.Services
 	public partial class UserDefinedType
 	{
 		/// <summary>
-		/// DataType, SeedValue and IncrementValue are the column's Type, Seed and Increment.
+		/// DataType, SeedValue, IncrementValue, AllowNulls, MaxLength and CollationName are the
+		/// column's Type, Seed, Increment, nullability, Size and collation.
 		/// </summary>
 		public string DataType { get { return Type; } set { Type = value; } }
 		public int SeedValue { get { return Seed; } set { Seed = value; } }
 		public int IncrementValue { get { return Increment; } set { Increment = value; } }
-		public bool AllowNulls { get; set; }
+		public bool AllowNulls { get { return isNullable; } set { isNullable = value; } }
 		public string ClrClassName { get; set; }
 		public string ClrAssemblyName { get; set; }
 		public string RuleName { get; set; }
 		public bool IsFixedLength { get; set; }
-		public int MaxLength { get; set; }
-		public string CollationName { get; set; }
+		public int MaxLength { get { return Size; } set { Size = value; } }
+		public string CollationName { get { return collation; } set { collation = value; } }
 		public OrderedCollection Members { get { return members; } set { members = value; } }
 	}
 
@@ -352,7 +356,15 @@ namespace App.Services
 		public string XmlCollection { get; set; }
 		public bool HasRuleWithSchema { get; set; }
 
-		internal bool SameAs(ColumnObject other) { return Type == other.Type && Size == other.Size; }
+		/// <summary>
+		/// Two columns are the same when every value that the constructor takes, but name and
+		/// database, agrees.
+		/// </summary>
+		internal bool SameAs(ColumnObject other)
+		{
+			return Type == other.Type && Size == other.Size && Seed == other.Seed && Increment == other.Increment
+				&& isNullable == other.isNullable && collation == other.collation;
+		}
 	}
 
 	public abstract partial class ColumnConstraint
