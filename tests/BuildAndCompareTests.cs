@@ -102,6 +102,11 @@ public class BuildAndCompareTests
 		Assert.Equal(Anchor.None, node.Kind);
 		Assert.Equal(7, TestHelpers.List(new DatabaseObjectNode(source, null).SourceOnly).Count);
 		Assert.Equal(7, TestHelpers.List(new DatabaseObjectNode(null, target).TargetOnly).Count);
+
+		DatabaseInfo loadedSource = new DatabaseInfo { Name = "L" }, loadedTarget = new DatabaseInfo { Name = "L" };
+		loadedSource.Columns.AddObject(new TableColumn(new Column { Name = "Qty", Type = "int", IsNullable = false }, db));
+		loadedTarget.Columns.AddObject(new TableColumn(new Column { Name = "Qty", Type = "int", IsNullable = true }, db));
+		Assert.NotNull(new DatabaseObjectNode(loadedSource, loadedTarget).Different["Qty"]);
 	}
 
 	[Fact]

@@ -41,7 +41,7 @@ namespace App.Services
 
 		protected string Type;
 
-		protected bool isNullable;
+		public bool isNullable;
 
 		protected string collation;
 	}

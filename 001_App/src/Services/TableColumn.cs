@@ -18,7 +18,6 @@ namespace App.Services
 		private string collationName;
 		private string computedText;
 		private int maxLength;
-		public bool isNullable;
 		public int ordinal;
 		public DatabaseObject owner;
 		private string hasRuleWithSchemaString;
