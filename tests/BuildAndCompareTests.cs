@@ -56,7 +56,7 @@ public class BuildAndCompareTests
 
 		ExtendedProperty described = new ExtendedProperty("desc", "text", column);
 		Assert.Equal("dyr", TestHelpers.Get(described, "levelType"));
-		Assert.Equal("Iddwjdwjdesc", described.Name);
+		Assert.Equal("Iddwjdyrdwjdesc", described.Name);
 		Assert.Equal("given", TestHelpers.Get(new ExtendedProperty("desc", "text", column, "given"), "levelType"));
 		Assert.Equal("djq", TestHelpers.Get(new ExtendedProperty("desc", 1, new DatabaseView("V", "dbo", db)), "levelType"));
 	}

@@ -125,6 +125,11 @@ public class ServicesTests
 		Assert.Throws<InvalidCastException>(() => reader.GetInt32(0));
 		Assert.False(reader.NextResult());
 		Assert.False(new TableDataReader(first).NextResult());
+		first.DefaultView.RowFilter = "Id = 2";
+		TableDataReader filtered = new TableDataReader(first);
+		Assert.True(filtered.Read());
+		Assert.Equal(2, filtered.GetInt32(0));
+		Assert.False(filtered.Read());
 		Assert.Equal("fdm", Assert.Throws<Exception>(() => reader.GetValue(0)).Message);
 		Assert.Throws<Exception>(() => reader.Dispose());
 		Assert.Throws<IndexOutOfRangeException>(() => new TableDataReader(new DataTable[0]));

@@ -70,9 +70,8 @@ namespace App.Core
 		/// </summary>
 		public bool Read()
 		{
-			// Rows.Count is compared here, but the getters read DefaultView. If the view is
-			// filtered, the two counts can differ.
-			if (this.rowIndex >= this.table.Rows.Count - 1)
+			// The getters read DefaultView, so its count bounds the cursor.
+			if (this.rowIndex >= this.table.DefaultView.Count - 1)
 			{
 				return false;
 			}

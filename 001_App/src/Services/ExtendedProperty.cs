@@ -36,13 +36,11 @@ namespace App.Services
 				this.levelType = GetLevelType();
 			}
 
-			// The name is built from the level argument and not from levelType, so when level is
-			// null that part is empty even though levelType was computed.
 			this.Name = string.Concat(new string[]
 				{
 					this.parentObject.Name,
 					Handlers.dwj(),
-					level,
+					this.levelType,
 					Handlers.dwj(),
 					this.propertyName
 				});
