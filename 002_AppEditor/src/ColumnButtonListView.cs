@@ -75,7 +75,7 @@ namespace App.Editor
               // freed right after the read-back.
               IntPtr ptr = Marshal.AllocHGlobal(Marshal.SizeOf(lvhtinfo));
               Marshal.StructureToPtr(lvhtinfo, ptr, true);
-              __nfc5a5110f7a7d1bd5373be4b.__nf65a371e2731b6ef427a46cc.SendMessage(m.HWnd, (uint)ColumnButtonListView.ListMessage.SubItemHitTest, 0, (int)ptr);
+              __nfc5a5110f7a7d1bd5373be4b.__nf65a371e2731b6ef427a46cc.SendMessage(m.HWnd, (int)ColumnButtonListView.ListMessage.SubItemHitTest, IntPtr.Zero, ptr);
               // pointer now points to updated structure
               lvhtinfo = (ColumnButtonListView.HitTestData)Marshal.PtrToStructure(ptr, typeof(HitTestData));
               Marshal.FreeHGlobal(ptr);

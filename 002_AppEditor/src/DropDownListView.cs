@@ -85,7 +85,7 @@ namespace App.Editor
             // place; it is read back and then freed.
             IntPtr ptr = Marshal.AllocHGlobal(Marshal.SizeOf(info));
             Marshal.StructureToPtr(info, ptr, true);
-            __nfc5a5110f7a7d1bd5373be4b.__nf65a371e2731b6ef427a46cc.SendMessage(m.HWnd, (uint)DropDownListView.ListMessage.SubItemHitTest, 0, (int)ptr);
+            __nfc5a5110f7a7d1bd5373be4b.__nf65a371e2731b6ef427a46cc.SendMessage(m.HWnd, (int)DropDownListView.ListMessage.SubItemHitTest, IntPtr.Zero, ptr);
             info = (DropDownListView.HitTestData)Marshal.PtrToStructure(ptr, typeof(DropDownListView.HitTestData));
             Marshal.FreeHGlobal(ptr);
             // A press or double-click on a divider is dropped so no resize or auto-size starts;
@@ -151,6 +151,7 @@ namespace App.Editor
 
     protected override void OnSelectedIndexChanged(EventArgs e)
     {
+      base.OnSelectedIndexChanged(e);
       // Set by a mouse-down inside the value column, so the change that click causes does not
       // reopen the drop-down it just opened.
       if (suppressSelection)
@@ -165,8 +166,6 @@ namespace App.Editor
       ListViewItem item = SelectedItems[0];
       // The drop-down is placed over sub-item 1, the value column.
       this.ShowDropDown(GetSubItemBounds(item, 1), item.Index);
-
-      base.OnSelectedIndexChanged(e);
     }
 
     protected override void OnMouseUp(MouseEventArgs e)

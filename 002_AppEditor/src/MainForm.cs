@@ -371,8 +371,8 @@ namespace App.Editor
                 // Wheel LParam holds screen coordinates, with X in the low word and Y in the high
                 // word. Both are signed 16-bit, so positions left of or above the primary monitor
                 // stay negative. For example, LParam 0xFFF60064 gives X = 100 and Y = -10.
-                pos.X = (short)((int)m.LParam & 0xffff);
-                pos.Y = (short)(((int)m.LParam & (-65536)) >> 16);
+                pos.X = (short)((int)m.LParam.ToInt64() & 0xffff);
+                pos.Y = (short)(((int)m.LParam.ToInt64() & (-65536)) >> 16);
                 m.HWnd = WindowFromPoint(pos);
                 // The message is delivered synchronously to the window found under the point, with
                 // the original WParam and LParam.
