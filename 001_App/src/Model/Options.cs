@@ -1,41 +1,54 @@
-namespace App.Model {
-public partial class
-ServerOptions
+using System;
+using App.Services;
+
+namespace App.Model
 {
-	private static ServerOptions instance;
-	private bool autoConnect;
-	private bool saveLogin;
-	private bool compareData;
-	private bool compareSchema;
-	private bool ignoreCase;
-	private bool ignoreWhitespace;
-	private bool ignoreComments = false;
-	private bool ignoreOwner;
-	private bool ignoreCollation;
-	private bool ignorePermissions;
-	private bool ignoreExtendedProperties = false;
-	private Quality sourceKind;
-	private Quality targetKind;
-	private bool scriptDrop;
-	private bool scriptTransactions;
-	private bool scriptComments;
-	private bool checkUpdates = true;
 	/// <summary>
-	/// Starts at the same default version that ScriptRunner uses.
+	/// type of table
 	/// </summary>
-	private Options projectVersion = ScriptRunner.DefaultVersion;
-	public bool ShowToolbar;
-	private bool showStatusBar;
-	public bool ShowLineNumbers;
-	public bool ShowGrid;
-	public bool ShowTooltips;
-	public bool ShowHistory;
-	public int MaxRows = 15;
-	public int CommandTimeout = 60;
-
-	private ServerOptions()
+	[Flags]
+	public enum Options
 	{
-	}
-}
-
+		/// <summary>
+		/// comment = 01
+		/// </summary>
+		Flag1		= 1,
+		/// <summary>
+		/// log type = 02
+		/// </summary>
+		Flag2		= 2,
+		/// <summary>
+		/// grower = 04
+		/// </summary>
+		Flag4		= 4,
+		/// <summary>
+		/// constraints (internal use)
+		/// </summary>
+		Flag8		= 8,
+		/// <summary>
+		/// empty = 10
+		/// </summary>
+		Flag16		= 16,
+		/// <summary>
+		/// headers metadata present = 20,
+		/// </summary>
+		Flag32		= 32,
+		/// <summary>
+		/// headers on setup, but type handlers not found = 40
+		/// </summary>
+		Flag64		= 64,
+		/// <summary>
+		/// no syntax errors = 80
+		/// </summary>
+		Flag128		= 128,
+		/// <summary>
+		/// valid query (valid meta) = 100
+		/// </summary>
+		Flag256		= 256,
+		/// <summary>
+		/// temporary table added to catalog, not in DB anymore
+		/// </summary>
+		Flag1024		= 1024,
+		Current		= 2048
+	}	
 }
