@@ -29,8 +29,8 @@ namespace App.Services
 			this.IsVisible = assembly.Visibility;
 			this.Permissions = (Scale)assembly.PermissionSet;
 			this.ExternalName = assembly.ExtName;
-			base.ObjectName = assembly.__n268afb0c3b29dc988a4c612e();
-			base.SchemaName = assembly.__ne554ae715cc622004e063451();
+			base.ObjectName = assembly.GetName();
+			base.SchemaName = assembly.GetOwner();
 			this.fileContents = new ListDictionary();
 			for (int i = 0; i < assembly.FileNames.Count; i++)
 			{

@@ -28,7 +28,7 @@ namespace App.Services
 		/// </summary>
 		public CatalogItem(Catalog dbObject, DatabaseContext db) 
 		{
-			this.Name = dbObject.__n268afb0c3b29dc988a4c612e();
+			this.Name = dbObject.GetName();
 			this.Database = db;
 		}
 		#endregion

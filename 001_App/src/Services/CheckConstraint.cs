@@ -29,20 +29,20 @@ namespace App.Services
 		/// </summary>
 		internal CheckConstraint(Constraint constraint, DatabaseContext context)
 		{
-			base.ObjectName = constraint.__n268afb0c3b29dc988a4c612e();
-			base.SchemaName = constraint.__ne554ae715cc622004e063451();
+			base.ObjectName = constraint.GetName();
+			base.SchemaName = constraint.GetOwner();
 			this.Context = context;
-			if (constraint.__n6a0668085fd3ae2619d10970() != null)
+			if (constraint.GetAlias() != null)
 			{
-				this.Alias = constraint.__n6a0668085fd3ae2619d10970();
+				this.Alias = constraint.GetAlias();
 			}
 			else
 			{
-				this.Alias = constraint.__n268afb0c3b29dc988a4c612e();
+				this.Alias = constraint.GetName();
 			}
-			this.Definition = constraint.__n27e2a5ac75b819e1ba68cc0a();
-			this.TableName = constraint.__ne8d07e2dffa3e9a0cb1f7473();
-			this.ColumnName = constraint.__n1399039325519ed8cd5571bf();
+			this.Definition = constraint.GetDefinition();
+			this.TableName = constraint.GetTableName();
+			this.ColumnName = constraint.GetColumnName();
 		}
 	}
 }

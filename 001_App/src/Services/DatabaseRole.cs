@@ -26,12 +26,12 @@ namespace App.Services
 		#region Serialization
 		public DatabaseRole(Role serializedRole, DatabaseContext db) 
 		{
-			this.Name = serializedRole.__n268afb0c3b29dc988a4c612e();
-			this.Owner = serializedRole.__ne554ae715cc622004e063451();
+			this.Name = serializedRole.GetName();
+			this.Owner = serializedRole.GetOwner();
 			this.Database = db;
 			
 			// Only the application-role flag is restored; members are not read from the snapshot.
-			this.isAppRole = serializedRole.__n2bab8db0bef9d207a299fa15();
+			this.isAppRole = serializedRole.GetIsAppRole();
 		}
 		
 		#endregion

@@ -26,8 +26,8 @@ namespace App.Services
 		/// </summary>
 		public DatabaseSchema(Schema dbObject, DatabaseContext db)
 		{
-			this.Name = dbObject.__n268afb0c3b29dc988a4c612e();
-			this.Owner = dbObject.__ne554ae715cc622004e063451();
+			this.Name = dbObject.GetName();
+			this.Owner = dbObject.GetOwner();
 			this.Database = db;
 			this.Objects = new OrderedCollection();
 		}

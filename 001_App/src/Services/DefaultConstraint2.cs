@@ -31,11 +31,11 @@ namespace App.Services
 		/// </summary>
 		public DefaultConstraint2(SerializedDefault serializedDefault, DatabaseContext db) 
 		{
-			this.Name = serializedDefault.__n268afb0c3b29dc988a4c612e();
-			this.Owner = serializedDefault.__ne554ae715cc622004e063451();
+			this.Name = serializedDefault.GetName();
+			this.Owner = serializedDefault.GetOwner();
 			this.Database = db;
 			this.References = new OrderedCollection();
-			this.Script = serializedDefault.__n83a0ca030d3d091f0d50462c();
+			this.Script = serializedDefault.GetHeader();
 		}
 		#endregion
 	}	

@@ -52,8 +52,8 @@ namespace App.Services
 		
 		public ExtendedProperty(DatabaseObject parent, SerializedProperty serializedProperty) 
 		{
-			this.Name = serializedProperty.__n268afb0c3b29dc988a4c612e();
-			this.Owner = serializedProperty.__ne554ae715cc622004e063451();
+			this.Name = serializedProperty.GetName();
+			this.Owner = serializedProperty.GetOwner();
 			LoadSerialized(serializedProperty);
 
 			string text = DecodeValue(serializedProperty.PropertyValue);

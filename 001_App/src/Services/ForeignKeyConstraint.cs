@@ -31,28 +31,28 @@ namespace App.Services
 		/// </summary>
 		public ForeignKeyConstraint(Constraint constraint, DatabaseContext context)
 		{
-			base.ObjectName = constraint.__n268afb0c3b29dc988a4c612e();
-			base.SchemaName = constraint.__ne554ae715cc622004e063451();
+			base.ObjectName = constraint.GetName();
+			base.SchemaName = constraint.GetOwner();
 			this.Context = context;
-			if (constraint.__n6a0668085fd3ae2619d10970() != null)
+			if (constraint.GetAlias() != null)
 			{
-				this.Alias = constraint.__n6a0668085fd3ae2619d10970();
+				this.Alias = constraint.GetAlias();
 			}
 			else
 			{
-				this.Alias = constraint.__n268afb0c3b29dc988a4c612e();
+				this.Alias = constraint.GetName();
 			}
-			this.isClustered = constraint.__n5d2e278e62e656367f5e4654();
-			this.Definition = constraint.__n27e2a5ac75b819e1ba68cc0a();
-			this.TableName = constraint.__ne8d07e2dffa3e9a0cb1f7473();
-			this.ColumnName = constraint.__n1399039325519ed8cd5571bf();
+			this.isClustered = constraint.GetIsClustered();
+			this.Definition = constraint.GetDefinition();
+			this.TableName = constraint.GetTableName();
+			this.ColumnName = constraint.GetColumnName();
 			this.columns = new KeyColumnList();
 			this.sortOrders = new ConstraintList();
-			foreach (string column in constraint.__na454ddbb6265d921ecbc9f42())
+			foreach (string column in constraint.GetColumns())
 			{
 				this.columns.Add(column);
 			}
-			foreach (bool sortOrder in constraint.__nea76a4e4d0def067d06104d5())
+			foreach (bool sortOrder in constraint.GetSortOrders())
 			{
 				this.sortOrders.Add(sortOrder);
 			}

@@ -106,18 +106,18 @@ namespace App.Services
 		/// </summary>
 		public ObjectPrivilege(DatabaseObject securable, Permission spPermission) 
 		{
-			this.Name = spPermission.__n268afb0c3b29dc988a4c612e();
-			this.Owner = spPermission.__ne554ae715cc622004e063451();
+			this.Name = spPermission.GetName();
+			this.Owner = spPermission.GetOwner();
 			this.securable = securable;
 			this.database = this.securable.Database;
 
-			this.privilegeType = (ErrorCode)spPermission.__ndf371fcb3295e2be269ad56a();
-			this.denyMask = spPermission.__n7e4440ecc3107e205e4c9b58();
-			this.grantMask = spPermission.__n7e08cd4d8fcd443e35cf3e77();
-			this.revokeMask = spPermission.__n4c6685e677c418f48e656015();
-			this.withGrantOption = spPermission.__n6779cd3ffa9c9b24bf2f4194();
-			this.isSelfGrant = spPermission.__ne17ed545ed1421797a590578();
-			this.granteeName = spPermission.__n051f11cb206a20ba759d7c41();
+			this.privilegeType = (ErrorCode)spPermission.GetPrivilegeType();
+			this.denyMask = spPermission.GetDenyMask();
+			this.grantMask = spPermission.GetGrantMask();
+			this.revokeMask = spPermission.GetRevokeMask();
+			this.withGrantOption = spPermission.GetWithGrantOption();
+			this.isSelfGrant = spPermission.GetIsSelfGrant();
+			this.granteeName = spPermission.GetGrantee();
 		}
 		#endregion
 	}

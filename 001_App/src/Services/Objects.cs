@@ -24,12 +24,12 @@ namespace App.Services
 
 		public Synonym(SerializedSynonym dbObject, DatabaseContext db)
 		{
-			this.Name = dbObject.__n268afb0c3b29dc988a4c612e();
-			this.Owner = dbObject.__ne554ae715cc622004e063451();
+			this.Name = dbObject.GetName();
+			this.Owner = dbObject.GetOwner();
 			this.Database = db;
 			this.dependencies = new OrderedCollection();
-			this.baseSchemaName = dbObject.__nb98b64b0aeec276749aa1288();
-			this.baseObjectName = dbObject.__n7430ad409e1c2bd69d1fe03b();
+			this.baseSchemaName = dbObject.GetBaseSchema();
+			this.baseObjectName = dbObject.GetBaseObject();
 		}
 	}
 	#endregion
@@ -69,12 +69,12 @@ namespace App.Services
 		/// </summary>
 		public DatabaseUser(User dbObject, DatabaseContext db)
 		{
-			this.Name = dbObject.__n268afb0c3b29dc988a4c612e();
-			this.Owner = dbObject.__ne554ae715cc622004e063451();
+			this.Name = dbObject.GetName();
+			this.Owner = dbObject.GetOwner();
 			this.Database = db;
-			this.DefaultSchema = dbObject.__n1c010630acd670ab1f5b39eb();
-			this.Login = dbObject.__n92391b686b41956e8f3aa954();
-			this.HasAccess = dbObject.__nd4aebe5acd52a9f6b978b426();
+			this.DefaultSchema = dbObject.GetDefaultSchema();
+			this.Login = dbObject.GetLogin();
+			this.HasAccess = dbObject.GetHasAccess();
 			this.Roles = new OrderedCollection();
 		}
 	}
@@ -101,28 +101,28 @@ namespace App.Services
 
 		public DatabaseView(View dbObject, DatabaseContext db)
 		{
-			this.Name = dbObject.__n268afb0c3b29dc988a4c612e();
-			this.Owner = dbObject.__ne554ae715cc622004e063451();
+			this.Name = dbObject.GetName();
+			this.Owner = dbObject.GetOwner();
 			this.Database = db;
 			this.Triggers = new OrderedCollection();
 			this.Indexes = new OrderedCollection();
 			this.Dependencies = new OrderedCollection();
-			this.Header = dbObject.__n4e88545f98caad2af473c754();
-			this.Script = dbObject.__n83a0ca030d3d091f0d50462c();
-			this.IsEncrypted = dbObject.__nfd2ca6fa5a3f0373e2267e14();
-			this.IsSchemaBound = dbObject.__nb1a21dc04f2b0550afb7a4f4();
+			this.Header = dbObject.GetText();
+			this.Script = dbObject.GetHeader();
+			this.IsEncrypted = dbObject.GetIsEncrypted();
+			this.IsSchemaBound = dbObject.GetIsSchemaBound();
 
 			// When the global option to ignore triggers is on, view triggers are skipped during
 			// loading. Indexes are always loaded.
 			if (!ServerOptions.Instance.IgnoreTriggers)
 			{
-				foreach (Trigger trigger in dbObject.__n5ba85f1fedc98f22598fcad9())
+				foreach (Trigger trigger in dbObject.GetTriggers())
 				{
 					this.Triggers.AddObject(TriggerObject.FromSerialized(trigger, db));
 				}
 			}
 
-			foreach (Index index in dbObject.__n5ddc8149d2965989a5806ce9())
+			foreach (Index index in dbObject.GetIndexes())
 			{
 				this.Indexes.AddObject(new TableIndex(index, db));
 			}
@@ -154,11 +154,11 @@ namespace App.Services
 		/// </summary>
 		public XmlSchemaCollection(SerializedXmlSchemaCollection dbObject, DatabaseContext db)
 		{
-			this.Name = dbObject.__n268afb0c3b29dc988a4c612e();
-			this.Owner = dbObject.__ne554ae715cc622004e063451();
+			this.Name = dbObject.GetName();
+			this.Owner = dbObject.GetOwner();
 			this.Database = db;
 			this.Dependencies = new OrderedCollection();
-			this.schemaText = dbObject.__n83a0ca030d3d091f0d50462c();
+			this.schemaText = dbObject.GetHeader();
 		}
 	}
 	#endregion

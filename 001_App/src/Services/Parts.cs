@@ -33,8 +33,8 @@ namespace App.Services
 
 		protected void SerializeBase(SerializedAbstractObject serialized)
 		{
-			serialized.__n0d0a1f7296da1308ba6cf475(Name);
-			serialized.__ne044bcdc743c1b432cb27ffe(SchemaName);
+			serialized.SetName(Name);
+			serialized.SetOwner(SchemaName);
 		}
 
 		protected void SerializeProperties(SerializedAbstractObject serialized)

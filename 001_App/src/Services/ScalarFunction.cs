@@ -26,15 +26,15 @@ namespace App.Services
 			get
 			{
 				SerializedFunction serializedFunction = new SerializedFunction();
-				((SerializedAbstractObject)serializedFunction).__n0d0a1f7296da1308ba6cf475(base.ObjectName);
-				((SerializedAbstractObject)serializedFunction).__ne044bcdc743c1b432cb27ffe(base.SchemaName);
+				serializedFunction.SetName(base.ObjectName);
+				serializedFunction.SetOwner(base.SchemaName);
 				this.SerializeBase(serializedFunction);
 				this.SerializeProperties(serializedFunction);
 				this.SerializeDependencies(serializedFunction);
-				((TextObject)serializedFunction).__n87ad20623259e7af8b604246(this.SourceText);
-				((TextObject)serializedFunction).__nc15854c788f22eb2696ce1c0(this.SourceHeader);
-				((TextObject)serializedFunction).__na87222ca2ca99864af274c83(this.IsEncrypted);
-				((TextObject)serializedFunction).__n3def587f0d484cc2c18b48c1(this.IsSchemaBound);
+				serializedFunction.SetText(this.SourceText);
+				serializedFunction.SetHeader(this.SourceHeader);
+				serializedFunction.SetIsEncrypted(this.IsEncrypted);
+				serializedFunction.SetIsSchemaBound(this.IsSchemaBound);
 				serializedFunction.Clr = false;
 				return serializedFunction;
 			}
@@ -45,14 +45,14 @@ namespace App.Services
 		/// </summary>
 		protected ScalarFunction(SerializedFunction serializedFunction, DatabaseContext context)
 		{
-			base.ObjectName = ((SerializedAbstractObject)serializedFunction).__n268afb0c3b29dc988a4c612e();
-			base.SchemaName = ((SerializedAbstractObject)serializedFunction).__ne554ae715cc622004e063451();
+			base.ObjectName = serializedFunction.GetName();
+			base.SchemaName = serializedFunction.GetOwner();
 			this.Context = context;
 			this.Arguments = new OrderedCollection();
-			this.SourceText = ((TextObject)serializedFunction).__n4e88545f98caad2af473c754();
-			this.SourceHeader = ((TextObject)serializedFunction).__n83a0ca030d3d091f0d50462c();
-			this.IsEncrypted = ((TextObject)serializedFunction).__nfd2ca6fa5a3f0373e2267e14();
-			this.IsSchemaBound = ((TextObject)serializedFunction).__nb1a21dc04f2b0550afb7a4f4();
+			this.SourceText = serializedFunction.GetText();
+			this.SourceHeader = serializedFunction.GetHeader();
+			this.IsEncrypted = serializedFunction.GetIsEncrypted();
+			this.IsSchemaBound = serializedFunction.GetIsSchemaBound();
 		}
 
 		private OrderedCollection parameters;

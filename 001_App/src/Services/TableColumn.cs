@@ -64,30 +64,30 @@ namespace App.Services
 		/// </summary>
 		internal TableColumn(Column dbObject, DatabaseContext db) 
 		{
-			this.Name = dbObject.__n268afb0c3b29dc988a4c612e();
-			this.Owner = dbObject.__ne554ae715cc622004e063451();
+			this.Name = dbObject.GetName();
+			this.Owner = dbObject.GetOwner();
 			this.Database = db;
 			
-			this.IsIDENTITY = dbObject.__ne8d07e2dffa3e9a0cb1f7473();
-			this.IsROWGUIDCAST_SQL70 = dbObject.__n17a4d8e9ef5d90e5be7fe939();
-			this.TypeQualifier = dbObject.__n90ce3c3c25a1b10e350abc88();
-			this.CLRSchemaName = dbObject.__n87e8cd3864e909ebd70857ca();
-			this.CLRAssemblyClass = dbObject.__nb3b515f09f9728f60851e74a(); 
-			this.Type = dbObject.__n75fe0f01850590f80660b852();
-			this.XmlSchemaLocation = dbObject.__nd3223fdf5a358c68925360f8();
-			this.Sparse = dbObject.__n5c1f3e50cf544e80d1a0dc59();
-			this.XmlSchemaType = dbObject.__n586de0cd37117d2064daf82b();
-			this.Seed = dbObject.__n412460bfd16e575a665f0652();
-			this.IsColumnSet = dbObject.__ndfe20ff230c0ecf498e5d92f();
-			this.SchemaCollectionOwner = dbObject.__n90fbb81f5dc2f20b3c0438e2();
-			this.Increment = dbObject.__n28b2cbd7136b8aec95ab0c05();
-			this.XmlCollection = dbObject.__nd56cc7ec52d70eb9781eea3b();
-			this.HasRuleWithSchema = dbObject.__nd68b06cefa9e26f57b24081b();
+			this.IsIDENTITY = dbObject.GetIsIdentity();
+			this.IsROWGUIDCAST_SQL70 = dbObject.GetIsRowGuid();
+			this.TypeQualifier = dbObject.GetTypeQualifier();
+			this.CLRSchemaName = dbObject.GetClrSchemaName();
+			this.CLRAssemblyClass = dbObject.GetClrAssemblyClass(); 
+			this.Type = dbObject.GetType();
+			this.XmlSchemaLocation = dbObject.GetXmlSchemaLocation();
+			this.Sparse = dbObject.GetSparse();
+			this.XmlSchemaType = dbObject.GetXmlSchemaType();
+			this.Seed = dbObject.GetSeed();
+			this.IsColumnSet = dbObject.GetIsColumnSet();
+			this.SchemaCollectionOwner = dbObject.GetSchemaCollectionOwner();
+			this.Increment = dbObject.GetIncrement();
+			this.XmlCollection = dbObject.GetXmlCollection();
+			this.HasRuleWithSchema = dbObject.GetHasRuleWithSchema();
 			// The rule flag and its string form are read separately, so both must be present in
 			// the snapshot.
-			this.hasRuleWithSchemaString = dbObject.__n8d3735121f19e7669bd31d68();
-			this.isNullable = dbObject.__n9e5e2fe60414faa38c5349da();
-			this.ordinal = dbObject.__n949a68570961a66ffc3928e9();
+			this.hasRuleWithSchemaString = dbObject.GetRuleWithSchemaText();
+			this.isNullable = dbObject.GetIsNullable();
+			this.ordinal = dbObject.GetOrdinal();
 		}
 		
 		#endregion

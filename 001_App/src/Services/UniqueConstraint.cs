@@ -32,33 +32,33 @@ namespace App.Services
 		/// </summary>
 		internal UniqueConstraint(Constraint constraint, DatabaseContext context)
 		{
-			base.ObjectName = constraint.__n268afb0c3b29dc988a4c612e();
-			base.SchemaName = constraint.__ne554ae715cc622004e063451();
+			base.ObjectName = constraint.GetName();
+			base.SchemaName = constraint.GetOwner();
 			this.Context = context;
-			this.indexKind = constraint.__nf7d1ff87e9b771088792cf15();
-			this.dataSpace = constraint.__nb9dd8e6bc3a4163ea1b83c78();
-			this.Definition = constraint.__n27e2a5ac75b819e1ba68cc0a();
-			this.TableName = constraint.__ne8d07e2dffa3e9a0cb1f7473();
-			this.ColumnName = constraint.__n1399039325519ed8cd5571bf();
-			if (constraint.__n6a0668085fd3ae2619d10970() != null)
+			this.indexKind = constraint.GetIndexKind();
+			this.dataSpace = constraint.GetDataSpace();
+			this.Definition = constraint.GetDefinition();
+			this.TableName = constraint.GetTableName();
+			this.ColumnName = constraint.GetColumnName();
+			if (constraint.GetAlias() != null)
 			{
-				this.Alias = constraint.__n6a0668085fd3ae2619d10970();
+				this.Alias = constraint.GetAlias();
 			}
 			else
 			{
-				this.Alias = constraint.__n268afb0c3b29dc988a4c612e();
+				this.Alias = constraint.GetName();
 			}
 			// The flag getters are read under different names here than in DefaultConstraint, so
 			// keep the mapping per class when changing the serializer.
-			this.IsDisabled = constraint.__ncfb778c57f1e36ed49108f01();
-			this.IsReplicated = constraint.__nd111d9613647ce65d91d8a91();
+			this.IsDisabled = constraint.GetIsSystemNamed();
+			this.IsReplicated = constraint.GetIsNotTrusted();
 			this.keyColumns = new KeyColumnList();
 			this.referencedColumns = new KeyColumnList();
-			foreach (string column in constraint.__na454ddbb6265d921ecbc9f42())
+			foreach (string column in constraint.GetColumns())
 			{
 				this.keyColumns.Add(column);
 			}
-			foreach (string referencedColumn in constraint.__ncf73b55b4f16e23f6de7200d())
+			foreach (string referencedColumn in constraint.GetReferencedColumns())
 			{
 				this.referencedColumns.Add(referencedColumn);
 			}

@@ -32,10 +32,10 @@ namespace App.Services
 		/// </summary>
 		public ValidationRule(Rule dbObject, DatabaseContext db) 
 		{
-			this.Name = dbObject.__n268afb0c3b29dc988a4c612e();
-			this.Owner = dbObject.__ne554ae715cc622004e063451();
+			this.Name = dbObject.GetName();
+			this.Owner = dbObject.GetOwner();
 			this.Database = db;
-			this.Script = dbObject.__n83a0ca030d3d091f0d50462c();	
+			this.Script = dbObject.GetHeader();	
 		}
 		
 		#endregion Serialization 
