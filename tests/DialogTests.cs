@@ -27,15 +27,15 @@ public class DialogTests
 	[Fact]
 	public void ModeDialogsPreselectTheItemModeAndRejectUnknownModes()
 	{
-		Assert.True(Checked(new ModePickerForm(new Item.__n9944f037fcf6db843b2cac1d { Mode = Item.__n200c9505ceb5452d55423521.__ndd513f0aae96c64bd9381601 }), "secondRadioButton"));
-		Assert.Equal("clg", Assert.Throws<Exception>(() => new ModePickerForm(new Item.__n9944f037fcf6db843b2cac1d { Mode = Item.__n200c9505ceb5452d55423521.__nb9c652b3195169883f182c8d })).Message);
+		Assert.True(Checked(new ModePickerForm(new Item.ModePickerItem { Mode = Item.ItemMode.Second }), "secondRadioButton"));
+		Assert.Equal("clg", Assert.Throws<Exception>(() => new ModePickerForm(new Item.ModePickerItem { Mode = Item.ItemMode.Value })).Message);
 
-		Assert.True(Checked(new ModeSelectForm(new Item.__n506d0a10f186ef3e1e6d8f33 { Mode = Item.__n200c9505ceb5452d55423521.__nb9c652b3195169883f182c8d }), "customRadioButton"));
-		ModeSelectForm none = new ModeSelectForm(new Item.__n506d0a10f186ef3e1e6d8f33 { Mode = Item.__n200c9505ceb5452d55423521.__n91296e6935e085accc77bb15 });
+		Assert.True(Checked(new ModeSelectForm(new Item.ModeItem { Mode = Item.ItemMode.Value }), "customRadioButton"));
+		ModeSelectForm none = new ModeSelectForm(new Item.ModeItem { Mode = Item.ItemMode.Fourth });
 		Assert.False(Checked(none, "firstRadioButton") || Checked(none, "secondRadioButton") || Checked(none, "customRadioButton"));
 
-		OptionPickerForm extra = new OptionPickerForm(new Item.__n0c78aae280f90e029e7b18ef { Mode = Item.__n200c9505ceb5452d55423521.__n714b7e413ba9aecc82f6c07e, Related = new Catalog.__n81334200ea2a4c08b98954ea() }, new Catalog.__nb2bb2145899bcd59dc444f6c());
-		OptionPickerForm plain = new OptionPickerForm(new Item.__n0c78aae280f90e029e7b18ef { Related = "other" }, null);
+		OptionPickerForm extra = new OptionPickerForm(new Item.OptionItem { Mode = Item.ItemMode.Expression, Related = new Catalog.__n81334200ea2a4c08b98954ea() }, new Catalog.ObjectCatalog());
+		OptionPickerForm plain = new OptionPickerForm(new Item.OptionItem { Related = "other" }, null);
 		extra.Show();
 		plain.Show();
 		Assert.True(Checked(extra, "extraRadioButton") && Control<RadioButton>(extra, "extraRadioButton").Visible);
@@ -43,43 +43,43 @@ public class DialogTests
 		Assert.False(Control<RadioButton>(plain, "extraRadioButton").Visible);
 		extra.Close();
 		plain.Close();
-		Assert.Throws<Exception>(() => new OptionPickerForm(new Item.__n0c78aae280f90e029e7b18ef { Mode = Item.__n200c9505ceb5452d55423521.__n91296e6935e085accc77bb15 }, null));
+		Assert.Throws<Exception>(() => new OptionPickerForm(new Item.OptionItem { Mode = Item.ItemMode.Fourth }, null));
 	}
 
 	[Fact]
 	public void ValueChoiceShowsTheFormattedCustomValueUnlessTheStaticFlagIsSet()
 	{
-		Item.__nfab7dbcc64636c7538fcbd63 custom = new Item.__nfab7dbcc64636c7538fcbd63 { Mode = Item.__n200c9505ceb5452d55423521.__nb9c652b3195169883f182c8d, Value = 1.5 };
+		Item.ValueChoiceItem custom = new Item.ValueChoiceItem { Mode = Item.ItemMode.Value, Value = 1.5 };
 		ValueChoiceForm form = new ValueChoiceForm(custom);
 		Assert.True(Checked(form, "customRadioButton"));
 		Assert.Equal("1.5", Control<TextBox>(form, "customTextBox").Text);
-		Assert.Equal(string.Empty, Control<TextBox>(new ValueChoiceForm(new Item.__nfab7dbcc64636c7538fcbd63 { Mode = custom.Mode }), "customTextBox").Text);
-		Assert.False(Checked(new ValueChoiceForm(new Item.__nfab7dbcc64636c7538fcbd63 { Mode = (Item.__n200c9505ceb5452d55423521)9 }), "firstRadioButton"));
+		Assert.Equal(string.Empty, Control<TextBox>(new ValueChoiceForm(new Item.ValueChoiceItem { Mode = custom.Mode }), "customTextBox").Text);
+		Assert.False(Checked(new ValueChoiceForm(new Item.ValueChoiceItem { Mode = (Item.ItemMode)9 }), "firstRadioButton"));
 		try
 		{
-			Item.__naaae2a8a10989390cabaec72.__n783569fec7cafaebb497ea19 = true;
+			Item.ModeSettings.ValueModesDisabled = true;
 			ValueChoiceForm locked = new ValueChoiceForm(custom);
 			Assert.False(Control<RadioButton>(locked, "customRadioButton").Enabled);
 			Assert.False(Checked(locked, "customRadioButton"));
 		}
 		finally
 		{
-			Item.__naaae2a8a10989390cabaec72.__n783569fec7cafaebb497ea19 = false;
+			Item.ModeSettings.ValueModesDisabled = false;
 		}
 	}
 
-	private static Item.__ndd546a68b02ae05cf310a996 Value(Item.__n200c9505ceb5452d55423521 mode, object value, bool flag)
+	private static Item.ValueEditorItem Value(Item.ItemMode mode, object value, bool flag)
 	{
-		Item.__ndd546a68b02ae05cf310a996 item = new Item.__ndd546a68b02ae05cf310a996 { Mode = mode, Expression = "a + b", __n9ad4f569903e27a98f7a66b0 = value, __n50c8e6ce56bc5bd61bccfcc3 = flag };
-		item.__n9e06e53f2da85481586860b0.Second = new Item.TypeName { Name = "int" };
+		Item.ValueEditorItem item = new Item.ValueEditorItem { Mode = mode, Expression = "a + b", Value = value, AlternateCaptions = flag };
+		item.DataTypeSource.Second = new Item.TypeName { Name = "int" };
 		return item;
 	}
 
 	[Fact]
 	public void ValueEditorShowsModeValueTypeAndCaptions()
 	{
-		Item.__ndd546a68b02ae05cf310a996 expression = Value(Item.__n200c9505ceb5452d55423521.__n714b7e413ba9aecc82f6c07e, new DateTime(2024, 2, 3), true);
-		ValueEditorForm form = new ValueEditorForm(expression, new Item.__n0448b80819ce2e542e140442(), true);
+		Item.ValueEditorItem expression = Value(Item.ItemMode.Expression, new DateTime(2024, 2, 3), true);
+		ValueEditorForm form = new ValueEditorForm(expression, new Item.OwnerData(), true);
 		Assert.True(Checked(form, "expressionRadioButton"));
 		Assert.Equal("a + b", Control<SyntaxBoxControl>(form, "expressionEditor").Document.Text);
 		Assert.Equal("a + b", Control<SyntaxBoxControl>(form, "expressionEditor").Text);
@@ -90,40 +90,40 @@ public class DialogTests
 		Assert.Equal("cnm", form.Text);
 		Assert.Equal("cnn", Control<RadioButton>(form, "valueRadioButton").Text);
 
-		Item.__ndd546a68b02ae05cf310a996 fourth = Value(Item.__n200c9505ceb5452d55423521.__n91296e6935e085accc77bb15, null, false);
-		fourth.__n9e06e53f2da85481586860b0.First = new Item.TypeName { Name = "money" };
+		Item.ValueEditorItem fourth = Value(Item.ItemMode.Fourth, null, false);
+		fourth.DataTypeSource.First = new Item.TypeName { Name = "money" };
 		ValueEditorForm other = new ValueEditorForm(fourth, null, false);
 		Assert.True(Checked(other, "fourthModeRadioButton") && Control<RadioButton>(other, "fourthModeRadioButton").Enabled);
 		Assert.Equal(SystemColors.Control, Control<SyntaxBoxControl>(other, "expressionEditor").BackColor);
-		Assert.Equal(string.Empty, fourth.__n9ad4f569903e27a98f7a66b0);
+		Assert.Equal(string.Empty, fourth.Value);
 		Assert.Equal("money", TestHelpers.Get(other, "dataTypeName"));
 		Assert.Equal("cnl", other.Text);
 		Assert.Equal("cna", Control<RadioButton>(other, "valueRadioButton").Text);
-		Assert.Equal("42", Control<TextBox>(new ValueEditorForm(Value(Item.__n200c9505ceb5452d55423521.__nb9c652b3195169883f182c8d, 42, false), null, false), "valueTextBox").Text);
-		Assert.Equal("clg", Assert.Throws<Exception>(() => new ValueEditorForm(Value((Item.__n200c9505ceb5452d55423521)9, null, false), null, false)).Message);
+		Assert.Equal("42", Control<TextBox>(new ValueEditorForm(Value(Item.ItemMode.Value, 42, false), null, false), "valueTextBox").Text);
+		Assert.Equal("clg", Assert.Throws<Exception>(() => new ValueEditorForm(Value((Item.ItemMode)9, null, false), null, false)).Message);
 		try
 		{
-			Item.__naaae2a8a10989390cabaec72.__n783569fec7cafaebb497ea19 = true;
-			ValueEditorForm locked = new ValueEditorForm(Value((Item.__n200c9505ceb5452d55423521)9, null, false), null, false);
+			Item.ModeSettings.ValueModesDisabled = true;
+			ValueEditorForm locked = new ValueEditorForm(Value((Item.ItemMode)9, null, false), null, false);
 			Assert.False(Control<RadioButton>(locked, "valueRadioButton").Enabled || Control<RadioButton>(locked, "expressionRadioButton").Enabled);
 		}
 		finally
 		{
-			Item.__naaae2a8a10989390cabaec72.__n783569fec7cafaebb497ea19 = false;
+			Item.ModeSettings.ValueModesDisabled = false;
 		}
 	}
 
-	private static Item.__n3d38f8fcd077dfec7722c1d8.__nf98e26cc3a76e491409cbb78 Entry(int key, string name, string value)
+	private static Item.DetailsItem.NamedValue Entry(int key, string name, string value)
 	{
-		Item.__n3d38f8fcd077dfec7722c1d8.__nf98e26cc3a76e491409cbb78 entry = new Item.__n3d38f8fcd077dfec7722c1d8.__nf98e26cc3a76e491409cbb78 { Name = name, Value = value };
-		entry.__nc5b3772b8d0bc58e09b97939.Key = key;
+		Item.DetailsItem.NamedValue entry = new Item.DetailsItem.NamedValue { Name = name, Value = value };
+		entry.SortKey.Key = key;
 		return entry;
 	}
 
 	[Fact]
 	public void DetailsDialogListsTheItemValuesByKey()
 	{
-		Item.__n3d38f8fcd077dfec7722c1d8 item = new Item.__n3d38f8fcd077dfec7722c1d8();
+		Item.DetailsItem item = new Item.DetailsItem();
 		item.Values.Add(Entry(2, "second", "b"));
 		item.Values.Add(Entry(1, "first", "a"));
 		DetailsForm form = new DetailsForm(item, "Name", "Value");
@@ -133,13 +133,13 @@ public class DialogTests
 		Assert.Equal(new[] { "first", "a", "second" }, new[] { list.Items[0].Text, list.Items[0].SubItems[1].Text, list.Items[1].Text });
 		Assert.True(Control<Button>(form, "okButton").Enabled);
 		Assert.False(Control<Button>(form, "resetButton").Enabled);
-		Assert.False(Control<Button>(new DetailsForm(new Item.__n3d38f8fcd077dfec7722c1d8(), "N", "V"), "okButton").Enabled);
+		Assert.False(Control<Button>(new DetailsForm(new Item.DetailsItem(), "N", "V"), "okButton").Enabled);
 	}
 
 	[Fact]
 	public void ExportDialogGroupsItsToolbarButtonsAndHidesFourItems()
 	{
-		ExportForm form = new ExportForm(new Item.__na15b407c17688bddce477eec(), new __n1209c1c81b39f7abc69dd6ff.__n82d499c2cdcfed7e1ac2c2fa(), true, "out.sql", 3);
+		ExportForm form = new ExportForm(new Item.ExportSource(), new __n1209c1c81b39f7abc69dd6ff.ExportContext(), true, "out.sql", 3);
 		ToolbarControl toolbar = Control<ToolbarControl>(form, "toolbar");
 		toolbar.cuh.Down = true;
 		toolbar.cuk.Down = true;
@@ -156,7 +156,7 @@ public class DialogTests
 	[Fact]
 	public void SelectionDialogGathersTheSevenKindsInOrder()
 	{
-		Catalog.__nb2bb2145899bcd59dc444f6c catalog = new Catalog.__nb2bb2145899bcd59dc444f6c();
+		Catalog.ObjectCatalog catalog = new Catalog.ObjectCatalog();
 		catalog.Objects.Add(new Catalog.__nd0742d11aa2d6e200f958eb9 { Name = "seventh" });
 		catalog.Objects.Add(new Catalog.__ne10ad2d0464cfc7500456771 { Name = "second" });
 		catalog.Objects.Add(new Catalog.__n5a49089965e6615eb747aaf7 { Name = "first" });
@@ -174,7 +174,7 @@ public class DialogTests
 	[Fact]
 	public void SessionMessagesKeepTheirDataAndTheLoaderOpensTheConfiguredConnection()
 	{
-		Catalog.__n43edae3ec26d9d743a2cdefb data = new Catalog.__n43edae3ec26d9d743a2cdefb();
+		Catalog.SessionData data = new Catalog.SessionData();
 		SessionMessagesForm form = new SessionMessagesForm("alias", "SessionMessages", "Messages", "select 1", data);
 		Assert.Equal(new object[] { "alias", "SessionMessages", "Messages", "select 1", data }, new[] { TestHelpers.Get(form, "databaseAlias"), TestHelpers.Get(form, "connectionName"), TestHelpers.Get(form, "description"), TestHelpers.Get(form, "query"), TestHelpers.Get(form, "sharedData") });
 		string previous = Environment.CurrentDirectory;

@@ -91,17 +91,17 @@ public class MainWindowTests
 	[Fact]
 	public void LoadingDialogListsOneLinePerStatusItem()
 	{
-		ArrayList items = Item.__nc040d8c36a379b30ae7727da.__n08ff3812534ac1e72e7a5df5().__nf97f26d3142977c7a33fdd63;
+		ArrayList items = Item.LoadingStatus.GetInstance().Items;
 		try
 		{
 			for (int type = 0; type < 3; type++)
-				items.Add(new Item.__nfe97ba861945710d00d79ae1 { __n60c032ddffeb153941b0d12e = type, __na7cb980337c65feadd9829c9 = "key" + type });
+				items.Add(new Item.StatusItem { Kind = type, Key = "key" + type });
 			LoadingForm form = new LoadingForm("src", "dst");
 			ListView list = (ListView)TestHelpers.Get(form, "listView1");
 			Assert.Equal(new[] { "key0", "src . key1", "dst . key2" }, new[] { list.Items[0].Text, list.Items[1].Text, list.Items[2].Text });
 			Assert.Equal(3, ((ProgressBar)TestHelpers.Get(form, "progressBar")).Maximum);
 			Assert.Equal("bhb", form.CancelButton.Text);
-			items.Add(new Item.__nfe97ba861945710d00d79ae1 { __n60c032ddffeb153941b0d12e = 7 });
+			items.Add(new Item.StatusItem { Kind = 7 });
 			Assert.Equal("7", Assert.Throws<Exception>(() => new LoadingForm("src", "dst")).Message);
 		}
 		finally

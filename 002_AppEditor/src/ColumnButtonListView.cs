@@ -75,7 +75,7 @@ namespace App.Editor
               // freed right after the read-back.
               IntPtr ptr = Marshal.AllocHGlobal(Marshal.SizeOf(lvhtinfo));
               Marshal.StructureToPtr(lvhtinfo, ptr, true);
-              __nfc5a5110f7a7d1bd5373be4b.__nf65a371e2731b6ef427a46cc.SendMessage(m.HWnd, (int)ColumnButtonListView.ListMessage.SubItemHitTest, IntPtr.Zero, ptr);
+              __nfc5a5110f7a7d1bd5373be4b.NativeMethods.SendMessage(m.HWnd, (int)ColumnButtonListView.ListMessage.SubItemHitTest, IntPtr.Zero, ptr);
               // pointer now points to updated structure
               lvhtinfo = (ColumnButtonListView.HitTestData)Marshal.PtrToStructure(ptr, typeof(HitTestData));
               Marshal.FreeHGlobal(ptr);
@@ -132,7 +132,7 @@ namespace App.Editor
       base.OnHandleCreated(e);
       // LVM_FIRST + 31 fetches the header handle, which exists only after the list handle is
       // created.
-      IntPtr header = (IntPtr)__nfc5a5110f7a7d1bd5373be4b.__nf65a371e2731b6ef427a46cc.SendMessage(Handle, (uint)ColumnButtonListView.ListMessage.ListFirst + 31, 0, 0);
+      IntPtr header = (IntPtr)__nfc5a5110f7a7d1bd5373be4b.NativeMethods.SendMessage(Handle, (uint)ColumnButtonListView.ListMessage.ListFirst + 31, 0, 0);
       headerWindow = new ColumnButtonListView.HitTestWindow(header);
 
     }

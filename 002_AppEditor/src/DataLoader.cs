@@ -62,7 +62,7 @@ namespace App.Editor
       this.listView = listView;
       // The connection is looked up by name and opened at once, so the constructor throws if the
       // lookup fails or the open fails.
-      connection = __n6592a60dc12385b8863700f9.__n342a65d4e7851cae6099e8e6.__na6e1d8d6685a4e775603de5b().__n1431207a31586b4266036fe2(connectionName);
+      connection = __n6592a60dc12385b8863700f9.NamedConnections.GetInstance().CreateConnection(connectionName);
       connection.Open();
       this.description = description;
       this.query = query;

@@ -38,7 +38,7 @@ namespace App.Editor
     /// The captions and item are stored before InitializeComponent; the column texts are set
     /// afterwards because the headers exist only then.
     /// </summary>
-    public DetailsForm(__n6592a60dc12385b8863700f9.__n3d38f8fcd077dfec7722c1d8 item, string nameHeader, string valueHeader)
+    public DetailsForm(__n6592a60dc12385b8863700f9.DetailsItem item, string nameHeader, string valueHeader)
     {
       //
       // Required for Windows Form Designer support

@@ -77,7 +77,7 @@ namespace App.Editor
 
 	public partial class ModePickerForm
 	{
-		private __n6592a60dc12385b8863700f9.__n9944f037fcf6db843b2cac1d modeItem;
+		private __n6592a60dc12385b8863700f9.ModePickerItem modeItem;
 
 		private void InitializeComponent()
 		{
@@ -95,7 +95,7 @@ namespace App.Editor
 
 	public partial class ModeSelectForm
 	{
-		private __n6592a60dc12385b8863700f9.__n506d0a10f186ef3e1e6d8f33 modeItem;
+		private __n6592a60dc12385b8863700f9.ModeItem modeItem;
 
 		private void InitializeComponent()
 		{
@@ -150,8 +150,8 @@ namespace App.Editor
 
 	public partial class OptionPickerForm
 	{
-		private __n6592a60dc12385b8863700f9.__n0c78aae280f90e029e7b18ef optionItem;
-		private __n700465075ea35b78a2bbf441.__nb2bb2145899bcd59dc444f6c contextData;
+		private __n6592a60dc12385b8863700f9.OptionItem optionItem;
+		private __n700465075ea35b78a2bbf441.ObjectCatalog contextData;
 
 		private void InitializeComponent()
 		{
@@ -223,11 +223,11 @@ namespace App.Editor
 
 	public partial class SelectionForm
 	{
-		private __n700465075ea35b78a2bbf441.__nb2bb2145899bcd59dc444f6c _Catalog;
+		private __n700465075ea35b78a2bbf441.ObjectCatalog _Catalog;
 
 		private partial class SelectableItem
 		{
-			private __n700465075ea35b78a2bbf441.__n075eb471aaa45f2d652b051e _catalogObject;
+			private __n700465075ea35b78a2bbf441.CatalogObject _catalogObject;
 
 			public override string ToString() { return _catalogObject.ToString(); }
 		}
@@ -270,7 +270,7 @@ namespace App.Editor
 
 	public partial class SessionMessagesForm
 	{
-		private __n700465075ea35b78a2bbf441.__n43edae3ec26d9d743a2cdefb sharedData;
+		private __n700465075ea35b78a2bbf441.SessionData sharedData;
 
 		private void InitializeComponent()
 		{
@@ -286,7 +286,7 @@ namespace App.Editor
 
 	public partial class ValueChoiceForm
 	{
-		private __n6592a60dc12385b8863700f9.__nfab7dbcc64636c7538fcbd63 valueItem;
+		private __n6592a60dc12385b8863700f9.ValueChoiceItem valueItem;
 
 		private void InitializeComponent()
 		{
@@ -311,8 +311,8 @@ namespace App.Editor
 
 	public partial class ValueEditorForm
 	{
-		private __n6592a60dc12385b8863700f9.__ndd546a68b02ae05cf310a996 valueItem;
-		private __n6592a60dc12385b8863700f9.__n0448b80819ce2e542e140442 ownerData;
+		private __n6592a60dc12385b8863700f9.ValueEditorItem valueItem;
+		private __n6592a60dc12385b8863700f9.OwnerData ownerData;
 		private string dataTypeName;
 
 		private void InitializeComponent()
@@ -341,7 +341,7 @@ namespace App.Editor
 
 	public partial class DetailsForm
 	{
-		private __n6592a60dc12385b8863700f9.__n3d38f8fcd077dfec7722c1d8 sourceItem;
+		private __n6592a60dc12385b8863700f9.DetailsItem sourceItem;
 
 		private void InitializeComponent()
 		{
@@ -364,7 +364,7 @@ namespace App.Editor
 		{
 			ArrayList values = new ArrayList(sourceItem.Values);
 			values.Sort(new ItemComparer());
-			foreach (__n6592a60dc12385b8863700f9.__n3d38f8fcd077dfec7722c1d8.__nf98e26cc3a76e491409cbb78 value in values)
+			foreach (__n6592a60dc12385b8863700f9.DetailsItem.NamedValue value in values)
 				detailsListView.Items.Add(new ListViewItem(new[] { value.Name, value.Value }));
 		}
 
@@ -380,8 +380,8 @@ namespace App.Editor
 
 	public partial class ExportForm
 	{
-		private __n6592a60dc12385b8863700f9.__na15b407c17688bddce477eec source;
-		private __n1209c1c81b39f7abc69dd6ff.__n82d499c2cdcfed7e1ac2c2fa context;
+		private __n6592a60dc12385b8863700f9.ExportSource source;
+		private __n1209c1c81b39f7abc69dd6ff.ExportContext context;
 		private TreeViewHelper treeHelper;
 
 		private void InitializeComponent()

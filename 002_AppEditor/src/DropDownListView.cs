@@ -85,7 +85,7 @@ namespace App.Editor
             // place; it is read back and then freed.
             IntPtr ptr = Marshal.AllocHGlobal(Marshal.SizeOf(info));
             Marshal.StructureToPtr(info, ptr, true);
-            __nfc5a5110f7a7d1bd5373be4b.__nf65a371e2731b6ef427a46cc.SendMessage(m.HWnd, (int)DropDownListView.ListMessage.SubItemHitTest, IntPtr.Zero, ptr);
+            __nfc5a5110f7a7d1bd5373be4b.NativeMethods.SendMessage(m.HWnd, (int)DropDownListView.ListMessage.SubItemHitTest, IntPtr.Zero, ptr);
             info = (DropDownListView.HitTestData)Marshal.PtrToStructure(ptr, typeof(DropDownListView.HitTestData));
             Marshal.FreeHGlobal(ptr);
             // A press or double-click on a divider is dropped so no resize or auto-size starts;
@@ -144,7 +144,7 @@ namespace App.Editor
       base.OnHandleCreated(e);
       // LVM_FIRST + 31 is the get-header message; the header only exists once the list handle has
       // been created.
-      IntPtr header = (IntPtr)__nfc5a5110f7a7d1bd5373be4b.__nf65a371e2731b6ef427a46cc.SendMessage(Handle, (uint)DropDownListView.ListMessage.ListFirst + 31, 0, 0);
+      IntPtr header = (IntPtr)__nfc5a5110f7a7d1bd5373be4b.NativeMethods.SendMessage(Handle, (uint)DropDownListView.ListMessage.ListFirst + 31, 0, 0);
       headerWindow = new DropDownListView.ListMessageWindow(header);
 
     }

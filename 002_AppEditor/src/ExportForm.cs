@@ -42,7 +42,7 @@ namespace App.Editor
 		/// The edit flag, source and context are stored before InitializeComponent runs, so
 		/// designer code and handlers it wires can already see them.
 		/// </summary>
-		public ExportForm(__n6592a60dc12385b8863700f9.__na15b407c17688bddce477eec source, __n1209c1c81b39f7abc69dd6ff.__n82d499c2cdcfed7e1ac2c2fa context,
+		public ExportForm(__n6592a60dc12385b8863700f9.ExportSource source, __n1209c1c81b39f7abc69dd6ff.ExportContext context,
 			bool allowEdit, string fileName, int itemId)
 		{
 			//

@@ -9,15 +9,15 @@ namespace App.Editor
     {
       // The casts throw InvalidCastException for any other type, and a null entry throws on
       // access.
-      __n6592a60dc12385b8863700f9.__n3d38f8fcd077dfec7722c1d8.__nf98e26cc3a76e491409cbb78 first = (__n6592a60dc12385b8863700f9.__n3d38f8fcd077dfec7722c1d8.__nf98e26cc3a76e491409cbb78)x;
-      __n6592a60dc12385b8863700f9.__n3d38f8fcd077dfec7722c1d8.__nf98e26cc3a76e491409cbb78 second = (__n6592a60dc12385b8863700f9.__n3d38f8fcd077dfec7722c1d8.__nf98e26cc3a76e491409cbb78)y;
+      __n6592a60dc12385b8863700f9.DetailsItem.NamedValue first = (__n6592a60dc12385b8863700f9.DetailsItem.NamedValue)x;
+      __n6592a60dc12385b8863700f9.DetailsItem.NamedValue second = (__n6592a60dc12385b8863700f9.DetailsItem.NamedValue)y;
       // Comparing instead of subtracting avoids overflow; a subtraction such as int.MinValue - 1
       // would wrap.
-      if (first.__nc5b3772b8d0bc58e09b97939.__n586de0cd37117d2064daf82b() < second.__nc5b3772b8d0bc58e09b97939.__n586de0cd37117d2064daf82b())
+      if (first.SortKey.GetKey() < second.SortKey.GetKey())
       {
         return -1;
       }
-      else if (first.__nc5b3772b8d0bc58e09b97939.__n586de0cd37117d2064daf82b() == second.__nc5b3772b8d0bc58e09b97939.__n586de0cd37117d2064daf82b())
+      else if (first.SortKey.GetKey() == second.SortKey.GetKey())
       {
         return 0;
       }

@@ -5,7 +5,7 @@ namespace App.Editor
 {
 	public partial class MainForm
 	{
-		private __n6592a60dc12385b8863700f9.__n2453b30ecfa3104667549386 _scriptOutput;
+		private __n6592a60dc12385b8863700f9.ScriptOutput _scriptOutput;
 
 		private void InitializeComponent()
 		{

@@ -216,7 +216,7 @@ namespace App.Editor
                 // before the options form and text state are created.
                 LoadDockingLayout();
                 this._optionsForm = new OptionsForm(this);
-                this._scriptOutput = new __n6592a60dc12385b8863700f9.__n2453b30ecfa3104667549386();
+                this._scriptOutput = new __n6592a60dc12385b8863700f9.ScriptOutput();
                 this.updateService = new TextState(this);
                 this.layoutManager.act();
 
@@ -376,7 +376,7 @@ namespace App.Editor
                 m.HWnd = WindowFromPoint(pos);
                 // The message is delivered synchronously to the window found under the point, with
                 // the original WParam and LParam.
-                __nfc5a5110f7a7d1bd5373be4b.__nf65a371e2731b6ef427a46cc.SendMessage(m.HWnd, m.Msg, m.WParam, m.LParam);
+                __nfc5a5110f7a7d1bd5373be4b.NativeMethods.SendMessage(m.HWnd, m.Msg, m.WParam, m.LParam);
                 return true;
             }
 
@@ -388,7 +388,7 @@ namespace App.Editor
                 pos.X = Control.MousePosition.X;
                 pos.Y = Control.MousePosition.Y;
                 m.HWnd = WindowFromPoint(pos);
-                __nfc5a5110f7a7d1bd5373be4b.__nf65a371e2731b6ef427a46cc.SendMessage(m.HWnd, m.Msg, m.WParam, m.LParam);
+                __nfc5a5110f7a7d1bd5373be4b.NativeMethods.SendMessage(m.HWnd, m.Msg, m.WParam, m.LParam);
                 return true;
             }
             return false;
@@ -439,34 +439,34 @@ namespace App.Editor
             _mUserCancel = true;
             InitializeComponent();
             string itemText;
-            __n6592a60dc12385b8863700f9.__nfe97ba861945710d00d79ae1 statusItem1;
+            __n6592a60dc12385b8863700f9.StatusItem statusItem1;
 
             int i = 0;
             // Adds one list line per status item. Type 0 shows the plain text, type 1 prefixes
             // qualifier1 and type 2 prefixes qualifier2. Any other type throws and aborts
             // construction of the form.
-            for (; i < __n6592a60dc12385b8863700f9.__nc040d8c36a379b30ae7727da.__n08ff3812534ac1e72e7a5df5().__nf97f26d3142977c7a33fdd63.Count; i++)
+            for (; i < __n6592a60dc12385b8863700f9.LoadingStatus.GetInstance().Items.Count; i++)
             {
-                statusItem1 = (__n6592a60dc12385b8863700f9.__nfe97ba861945710d00d79ae1)__n6592a60dc12385b8863700f9.__nc040d8c36a379b30ae7727da.__n08ff3812534ac1e72e7a5df5().__nf97f26d3142977c7a33fdd63[i];
-                switch(statusItem1.__n60c032ddffeb153941b0d12e)
+                statusItem1 = (__n6592a60dc12385b8863700f9.StatusItem)__n6592a60dc12385b8863700f9.LoadingStatus.GetInstance().Items[i];
+                switch(statusItem1.Kind)
                 {
                     case 0:
-                        itemText = __n6592a60dc12385b8863700f9.__nc040d8c36a379b30ae7727da.__nb750f2319e0ed4855817ab83(statusItem1.__na7cb980337c65feadd9829c9);
+                        itemText = __n6592a60dc12385b8863700f9.LoadingStatus.GetText(statusItem1.Key);
                         break;
                     case 1:
-                        itemText = qualifier1 + " . " + __n6592a60dc12385b8863700f9.__nc040d8c36a379b30ae7727da.__nb750f2319e0ed4855817ab83(statusItem1.__na7cb980337c65feadd9829c9);
+                        itemText = qualifier1 + " . " + __n6592a60dc12385b8863700f9.LoadingStatus.GetText(statusItem1.Key);
                         break;
                     case 2:
-                        itemText = qualifier2 + " . " + __n6592a60dc12385b8863700f9.__nc040d8c36a379b30ae7727da.__nb750f2319e0ed4855817ab83(statusItem1.__na7cb980337c65feadd9829c9);
+                        itemText = qualifier2 + " . " + __n6592a60dc12385b8863700f9.LoadingStatus.GetText(statusItem1.Key);
                         break;
                     default:
-                        throw new System.Exception("" + statusItem1.__n60c032ddffeb153941b0d12e.ToString());
+                        throw new System.Exception("" + statusItem1.Kind.ToString());
                 };
                 listBoxOpperation(itemText);
             }
             // The maximum equals the item count, so each item is one progress step. With no items,
             // both Maximum and Value are 0.
-            this.progressBar.Maximum = __n6592a60dc12385b8863700f9.__nc040d8c36a379b30ae7727da.__n08ff3812534ac1e72e7a5df5().__nf97f26d3142977c7a33fdd63.Count;
+            this.progressBar.Maximum = __n6592a60dc12385b8863700f9.LoadingStatus.GetInstance().Items.Count;
             this.progressBar.Value = 0;
             this.CancelButton.Text = ByteTransforms.IndexXorTransform.bhb();
             // IsBusy is read once here, when the form is constructed.

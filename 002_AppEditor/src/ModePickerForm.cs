@@ -29,7 +29,7 @@ namespace App.Editor
     /// <summary>
     /// Only two modes are valid here; the item is stored after InitializeComponent.
     /// </summary>
-    public ModePickerForm(__n6592a60dc12385b8863700f9.__n9944f037fcf6db843b2cac1d item)
+    public ModePickerForm(__n6592a60dc12385b8863700f9.ModePickerItem item)
     {
       //
       // Required for Windows Form Designer support
@@ -38,13 +38,13 @@ namespace App.Editor
       InitializeComponent();
       modeItem = item;
       // The cast to the base item type exposes the mode getter.
-      switch (((__n6592a60dc12385b8863700f9.__n506d0a10f186ef3e1e6d8f33)item).__n31b2dd1a81287a326f8d2313())
+      switch (item.GetMode())
       {
-        case __n6592a60dc12385b8863700f9.__n200c9505ceb5452d55423521.__n08851ebefead35c4666015e3:
+        case __n6592a60dc12385b8863700f9.ItemMode.First:
           this.firstRadioButton.Checked = true;
           break;
 
-        case __n6592a60dc12385b8863700f9.__n200c9505ceb5452d55423521.__ndd513f0aae96c64bd9381601:
+        case __n6592a60dc12385b8863700f9.ItemMode.Second:
           this.secondRadioButton.Checked = true;
           break;
         // Any other mode throws, so the dialog cannot open with no selection.

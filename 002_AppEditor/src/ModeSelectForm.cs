@@ -29,7 +29,7 @@ namespace App.Editor
     /// <summary>
     /// The item is stored before InitializeComponent so designer-time code can use it.
     /// </summary>
-    public ModeSelectForm(__n6592a60dc12385b8863700f9.__n506d0a10f186ef3e1e6d8f33 item)
+    public ModeSelectForm(__n6592a60dc12385b8863700f9.ModeItem item)
     {
       //
       // Required for Windows Form Designer support
@@ -38,17 +38,17 @@ namespace App.Editor
       modeItem = item;
       InitializeComponent();
       // The item's mode picks the checked radio button.
-      switch (item.__n31b2dd1a81287a326f8d2313())
+      switch (item.GetMode())
       {
-        case __n6592a60dc12385b8863700f9.__n200c9505ceb5452d55423521.__n08851ebefead35c4666015e3:
+        case __n6592a60dc12385b8863700f9.ItemMode.First:
           firstRadioButton.Checked = true;
           break;
 
-        case __n6592a60dc12385b8863700f9.__n200c9505ceb5452d55423521.__ndd513f0aae96c64bd9381601:
+        case __n6592a60dc12385b8863700f9.ItemMode.Second:
           secondRadioButton.Checked = true;
           break;
 
-        case __n6592a60dc12385b8863700f9.__n200c9505ceb5452d55423521.__nb9c652b3195169883f182c8d:
+        case __n6592a60dc12385b8863700f9.ItemMode.Value:
           customRadioButton.Checked = true;
           // Other modes leave every button unchecked; this form does not throw.
           break;

@@ -31,7 +31,7 @@ namespace App.Editor
     /// Unlike the similar forms, this one stores the item after InitializeComponent, so
     /// designer-time handlers see it unset.
     /// </summary>
-    public OptionPickerForm(__n6592a60dc12385b8863700f9.__n0c78aae280f90e029e7b18ef item, __n700465075ea35b78a2bbf441.__nb2bb2145899bcd59dc444f6c data)
+    public OptionPickerForm(__n6592a60dc12385b8863700f9.OptionItem item, __n700465075ea35b78a2bbf441.ObjectCatalog data)
     {
       //
       // Required for Windows Form Designer support
@@ -43,20 +43,20 @@ namespace App.Editor
 
       // The extra option is shown only when the item's related object has that particular type;
       // its mode case can still check it while hidden.
-      extraRadioButton.Visible = item.__nf94a0cb7aa46b400398711ad() is __n700465075ea35b78a2bbf441.__n81334200ea2a4c08b98954ea;
+      extraRadioButton.Visible = item.GetRelated() is __n700465075ea35b78a2bbf441.__n81334200ea2a4c08b98954ea;
 
       // The item's current mode picks the checked radio button.
-      switch (((__n6592a60dc12385b8863700f9.__n506d0a10f186ef3e1e6d8f33)item).__n31b2dd1a81287a326f8d2313())
+      switch (item.GetMode())
       {
-        case __n6592a60dc12385b8863700f9.__n200c9505ceb5452d55423521.__n08851ebefead35c4666015e3:
+        case __n6592a60dc12385b8863700f9.ItemMode.First:
           this.firstRadioButton.Checked = true;
           break;
 
-        case __n6592a60dc12385b8863700f9.__n200c9505ceb5452d55423521.__ndd513f0aae96c64bd9381601:
+        case __n6592a60dc12385b8863700f9.ItemMode.Second:
           this.secondRadioButton.Checked = true;
           break;
 
-        case __n6592a60dc12385b8863700f9.__n200c9505ceb5452d55423521.__n714b7e413ba9aecc82f6c07e:
+        case __n6592a60dc12385b8863700f9.ItemMode.Expression:
           extraRadioButton.Checked = true;
           break;
         // Any mode outside these three throws, so the form cannot open with nothing selected.

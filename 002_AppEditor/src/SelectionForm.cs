@@ -22,7 +22,7 @@ namespace App.Editor
             /// Wraps one catalog object so the dialog can track whether the user has picked it.
             /// Every item starts unselected.
             /// </summary>
-            public SelectableItem(__n700465075ea35b78a2bbf441.__n075eb471aaa45f2d652b051e catalogObject) 
+            public SelectableItem(__n700465075ea35b78a2bbf441.CatalogObject catalogObject) 
             {
                 _catalogObject = catalogObject;
                 IsSelected = false;
@@ -76,7 +76,7 @@ namespace App.Editor
 		/// <summary>
 		/// Creates a new SelectionForm
 		/// </summary>
-		public SelectionForm(__n700465075ea35b78a2bbf441.__nb2bb2145899bcd59dc444f6c catalog)
+		public SelectionForm(__n700465075ea35b78a2bbf441.ObjectCatalog catalog)
 		{
             // The catalog must not be null, because each loop below enumerates it. Objects are
             // added one kind per loop, so the list stays grouped by kind in this fixed order.

@@ -41,7 +41,7 @@ namespace App.Editor
     /// All arguments are stored before InitializeComponent so designer-wired code can use them; the
     /// loader is not created here.
     /// </summary>
-    public SessionMessagesForm(string databaseAlias, string connectionName, string description, string query, __n700465075ea35b78a2bbf441.__n43edae3ec26d9d743a2cdefb data)
+    public SessionMessagesForm(string databaseAlias, string connectionName, string description, string query, __n700465075ea35b78a2bbf441.SessionData data)
     {
       //
       // Required for Windows Form Designer support

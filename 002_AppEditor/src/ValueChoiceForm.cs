@@ -28,7 +28,7 @@ namespace App.Editor
     /// The item is stored before InitializeComponent so handlers raised during designer setup can
     /// use it.
     /// </summary>
-    public ValueChoiceForm(__n6592a60dc12385b8863700f9.__nfab7dbcc64636c7538fcbd63 item)
+    public ValueChoiceForm(__n6592a60dc12385b8863700f9.ValueChoiceItem item)
     {
       //
       // Required for Windows Form Designer support
@@ -38,7 +38,7 @@ namespace App.Editor
       InitializeComponent();
 
       // When this static flag is set, the custom option is disabled and no button is pre-checked.
-      if (__n6592a60dc12385b8863700f9.__naaae2a8a10989390cabaec72.__n783569fec7cafaebb497ea19)
+      if (__n6592a60dc12385b8863700f9.ModeSettings.ValueModesDisabled)
       {
         customRadioButton.Enabled = false;
       }
@@ -46,17 +46,17 @@ namespace App.Editor
       {
         // Any mode not listed leaves every radio button unchecked; unlike the sibling forms, it
         // does not throw.
-        switch (((__n6592a60dc12385b8863700f9.__n506d0a10f186ef3e1e6d8f33)item).__n31b2dd1a81287a326f8d2313())
+        switch (item.GetMode())
         {
-          case __n6592a60dc12385b8863700f9.__n200c9505ceb5452d55423521.__n08851ebefead35c4666015e3:
+          case __n6592a60dc12385b8863700f9.ItemMode.First:
             firstRadioButton.Checked = true;
             break;
-          case __n6592a60dc12385b8863700f9.__n200c9505ceb5452d55423521.__ndd513f0aae96c64bd9381601:
+          case __n6592a60dc12385b8863700f9.ItemMode.Second:
             secondRadioButton.Checked = true;
             break;
-          case __n6592a60dc12385b8863700f9.__n200c9505ceb5452d55423521.__nb9c652b3195169883f182c8d:
+          case __n6592a60dc12385b8863700f9.ItemMode.Value:
             // Only the custom mode shows the stored value, formatted for editing.
-            customTextBox.Text = FormatValue(item.__nd0bbe8d588810ec991e536b1());
+            customTextBox.Text = FormatValue(item.GetValue());
             customRadioButton.Checked = true;
             break;
         }

@@ -61,7 +61,7 @@ namespace App.Editor
 
     private Compona.SourceCode.SyntaxDocument expressionDocument;
 
-    public ValueEditorForm(__n6592a60dc12385b8863700f9.__ndd546a68b02ae05cf310a996 item, __n6592a60dc12385b8863700f9.__n0448b80819ce2e542e140442 data, bool restricted)
+    public ValueEditorForm(__n6592a60dc12385b8863700f9.ValueEditorItem item, __n6592a60dc12385b8863700f9.OwnerData data, bool restricted)
     {
       //
       // Required for Windows Form Designer support
@@ -76,34 +76,34 @@ namespace App.Editor
 
       // When the static flag is set, the value and expression modes are disabled and no mode is
       // pre-checked.
-      if (__n6592a60dc12385b8863700f9.__naaae2a8a10989390cabaec72.__n783569fec7cafaebb497ea19)
+      if (__n6592a60dc12385b8863700f9.ModeSettings.ValueModesDisabled)
       {
         valueRadioButton.Enabled = false;
         expressionRadioButton.Enabled = false;
       }
       else
       {
-        switch (((__n6592a60dc12385b8863700f9.__n506d0a10f186ef3e1e6d8f33)item).__n31b2dd1a81287a326f8d2313())
+        switch (item.GetMode())
         {
-          case __n6592a60dc12385b8863700f9.__n200c9505ceb5452d55423521.__n08851ebefead35c4666015e3:
+          case __n6592a60dc12385b8863700f9.ItemMode.First:
             this.firstModeRadioButton.Checked = true;
             break;
 
-          case __n6592a60dc12385b8863700f9.__n200c9505ceb5452d55423521.__ndd513f0aae96c64bd9381601:
+          case __n6592a60dc12385b8863700f9.ItemMode.Second:
             this.secondModeRadioButton.Checked = true;
             break;
 
-          case __n6592a60dc12385b8863700f9.__n200c9505ceb5452d55423521.__nb9c652b3195169883f182c8d:
+          case __n6592a60dc12385b8863700f9.ItemMode.Value:
             this.valueRadioButton.Checked = true;
             break;
 
-          case __n6592a60dc12385b8863700f9.__n200c9505ceb5452d55423521.__n91296e6935e085accc77bb15:
+          case __n6592a60dc12385b8863700f9.ItemMode.Fourth:
             this.fourthModeRadioButton.Checked = true;
             break;
-          case __n6592a60dc12385b8863700f9.__n200c9505ceb5452d55423521.__n714b7e413ba9aecc82f6c07e:
+          case __n6592a60dc12385b8863700f9.ItemMode.Expression:
             expressionRadioButton.Checked = true;
             // Only the expression mode loads the stored expression text into the editor.
-            expressionEditor.Document.Text = ((__n6592a60dc12385b8863700f9.__n506d0a10f186ef3e1e6d8f33)valueItem).__n42c80d340b154e28b4110370();
+            expressionEditor.Document.Text = valueItem.GetExpression();
             break;
           // Unknown modes throw instead of opening with nothing selected.
           default:
@@ -122,33 +122,33 @@ namespace App.Editor
         expressionEditor.BackColor = SystemColors.Control;
       }
       // Dates use a fixed format string; other values use ToString.
-      if (valueItem.__n9ad4f569903e27a98f7a66b0 != null)
+      if (valueItem.Value != null)
       {
-        if (valueItem.__n9ad4f569903e27a98f7a66b0 is DateTime)
+        if (valueItem.Value is DateTime)
         {
-          this.valueTextBox.Text = ((DateTime)valueItem.__n9ad4f569903e27a98f7a66b0).ToString(ByteTransforms.IndexXorTransform.blg());
+          this.valueTextBox.Text = ((DateTime)valueItem.Value).ToString(ByteTransforms.IndexXorTransform.blg());
         }
         else
         {
-          this.valueTextBox.Text = valueItem.__n9ad4f569903e27a98f7a66b0.ToString();
+          this.valueTextBox.Text = valueItem.Value.ToString();
         }
       }
       else
       {
         // A null value is replaced with an empty string, which changes the item, so later code
         // never sees null.
-        valueItem.__n9ad4f569903e27a98f7a66b0 = string.Empty;
+        valueItem.Value = string.Empty;
       }
       // The first source of the type name is used when present; otherwise the second one.
       dataTypeName =
-        ((__n6592a60dc12385b8863700f9.__n506d0a10f186ef3e1e6d8f33)valueItem).__n9e06e53f2da85481586860b0.__n8539b145b42c2a177236cac6() != null
-        ? ((__n6592a60dc12385b8863700f9.__n506d0a10f186ef3e1e6d8f33)valueItem).__n9e06e53f2da85481586860b0.__n8539b145b42c2a177236cac6().__nfc7f554869c7eec49fb719e4()
-        : ((__n6592a60dc12385b8863700f9.__n506d0a10f186ef3e1e6d8f33)valueItem).__n9e06e53f2da85481586860b0.__nbb8ce458eb039f1767991740().__nfc7f554869c7eec49fb719e4();
+        valueItem.DataTypeSource.GetFirst() != null
+        ? valueItem.DataTypeSource.GetFirst().GetName()
+        : valueItem.DataTypeSource.GetSecond().GetName();
 
 
       // This flag picks both the window title and the value option's caption.
-      this.Text = valueItem.__n50c8e6ce56bc5bd61bccfcc3 ? ByteTransforms.IndexXorTransform.cnm() : ByteTransforms.IndexXorTransform.cnl();
-      if (valueItem.__n50c8e6ce56bc5bd61bccfcc3)
+      this.Text = valueItem.AlternateCaptions ? ByteTransforms.IndexXorTransform.cnm() : ByteTransforms.IndexXorTransform.cnl();
+      if (valueItem.AlternateCaptions)
       {
         valueRadioButton.Text = ByteTransforms.IndexXorTransform.cnn();
       }
