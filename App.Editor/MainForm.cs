@@ -439,7 +439,7 @@ namespace App.Editor
             _mUserCancel = true;
             InitializeComponent();
             string itemText;
-            __n6592a60dc12385b8863700f9.StatusItem statusItem1;
+            __n6592a60dc12385b8863700f9.StatusItem statusItem;
 
             int i = 0;
             // Adds one list line per status item. Type 0 shows the plain text, type 1 prefixes
@@ -447,20 +447,20 @@ namespace App.Editor
             // construction of the form.
             for (; i < __n6592a60dc12385b8863700f9.LoadingStatus.GetInstance().Items.Count; i++)
             {
-                statusItem1 = (__n6592a60dc12385b8863700f9.StatusItem)__n6592a60dc12385b8863700f9.LoadingStatus.GetInstance().Items[i];
-                switch(statusItem1.Kind)
+                statusItem = (__n6592a60dc12385b8863700f9.StatusItem)__n6592a60dc12385b8863700f9.LoadingStatus.GetInstance().Items[i];
+                switch(statusItem.Kind)
                 {
                     case 0:
-                        itemText = __n6592a60dc12385b8863700f9.LoadingStatus.GetText(statusItem1.Key);
+                        itemText = __n6592a60dc12385b8863700f9.LoadingStatus.GetText(statusItem.Key);
                         break;
                     case 1:
-                        itemText = qualifier1 + " . " + __n6592a60dc12385b8863700f9.LoadingStatus.GetText(statusItem1.Key);
+                        itemText = qualifier1 + " . " + __n6592a60dc12385b8863700f9.LoadingStatus.GetText(statusItem.Key);
                         break;
                     case 2:
-                        itemText = qualifier2 + " . " + __n6592a60dc12385b8863700f9.LoadingStatus.GetText(statusItem1.Key);
+                        itemText = qualifier2 + " . " + __n6592a60dc12385b8863700f9.LoadingStatus.GetText(statusItem.Key);
                         break;
                     default:
-                        throw new System.Exception("" + statusItem1.Kind.ToString());
+                        throw new System.Exception("" + statusItem.Kind.ToString());
                 };
                 listBoxOpperation(itemText);
             }
