@@ -132,7 +132,7 @@ namespace App.Editor
       base.OnHandleCreated(e);
       // LVM_FIRST + 31 fetches the header handle, which exists only after the list handle is
       // created.
-      IntPtr header = (IntPtr)__nfc5a5110f7a7d1bd5373be4b.NativeMethods.SendMessage(Handle, (uint)ColumnButtonListView.ListMessage.ListFirst + 31, 0, 0);
+      IntPtr header = (IntPtr)__nfc5a5110f7a7d1bd5373be4b.NativeMethods.SendMessage(Handle, (uint)ColumnButtonListView.ListMessage.GetHeader, 0, 0);
       headerWindow = new ColumnButtonListView.HitTestWindow(header);
 
     }

@@ -29,7 +29,7 @@ namespace App.Editor
 				Status = status;
 			}
 		}
-		public delegate void LoadProgressHandler2 (object sender, DataLoader.LoadProgressEventArgs e);
+		public delegate void LoadProgressHandler (object sender, DataLoader.LoadProgressEventArgs e);
 
     /// <summary>
     /// Rows are handled in groups of this size.
@@ -42,10 +42,7 @@ namespace App.Editor
 
     private int[] columnWidths;
     private int currentRow;
-    /// <summary>
-    /// new int() is simply 0.
-    /// </summary>
-    private int rowCount = new int();
+    private int rowCount = 0;
 
     private int pageNumber = 1;
     private bool firstBatch;
@@ -55,7 +52,7 @@ namespace App.Editor
     private string description;
     private string query;
     private string schema;
-    private DataLoader.LoadProgressHandler2 progressHandler = null;
+    private DataLoader.LoadProgressHandler progressHandler = null;
 
     public DataLoader(ListView listView, string connectionName, string description, string query, string schema)
     {

@@ -144,7 +144,7 @@ namespace App.Editor
       base.OnHandleCreated(e);
       // LVM_FIRST + 31 is the get-header message; the header only exists once the list handle has
       // been created.
-      IntPtr header = (IntPtr)__nfc5a5110f7a7d1bd5373be4b.NativeMethods.SendMessage(Handle, (uint)DropDownListView.ListMessage.ListFirst + 31, 0, 0);
+      IntPtr header = (IntPtr)__nfc5a5110f7a7d1bd5373be4b.NativeMethods.SendMessage(Handle, (uint)DropDownListView.ListMessage.GetHeader, 0, 0);
       headerWindow = new DropDownListView.ListMessageWindow(header);
 
     }
