@@ -280,8 +280,7 @@ namespace App.Editor
 
                         // The whole WParam is compared, so only these exact command values trigger
                         // a re-layout.
-                        int WPARAM = ((IntPtr)m.WParam).ToInt32();
-                        switch (WPARAM)
+                        switch (m.WParam.ToInt32())
                         {
                             case SC_MAXIMIZE:
                             case 61490:
@@ -296,7 +295,7 @@ namespace App.Editor
 
                     // A resize happened during this move/size loop only if the flag is set. A
                     // plain move leaves it false, so no re-layout happens.
-                    if (_isUserResizing == true)
+                    if (_isUserResizing)
                     {
                         _isUserResizing = false;
                         AdjustExplorer(this.editPanel.Width);
@@ -460,7 +459,7 @@ namespace App.Editor
                         itemText = qualifier2 + " . " + __n6592a60dc12385b8863700f9.LoadingStatus.GetText(statusItem.Key);
                         break;
                     default:
-                        throw new System.Exception("" + statusItem.Kind.ToString());
+                        throw new System.Exception(statusItem.Kind.ToString());
                 };
                 listBoxOpperation(itemText);
             }
