@@ -67,7 +67,7 @@ namespace App.Editor
 			button2 = Designer.Add(this, new Button(), "Close", 333, 260, 75, 25);
 		}
 
-		private void listBoxOpperation(string text)
+		private void listBoxOperation(string text)
 		{
 			listView1.Items.Add(text);
 		}

@@ -45,7 +45,7 @@ namespace App.Editor
 		private DevExpress.XtraBars.BarDockControl barDockControl2;
 		private DevExpress.XtraBars.BarDockControl barDockControl1;
 		private DevExpress.XtraBars.Bar statusBar;
-		private DevExpress.XtraBars.BarStaticItem connetionNameItem;
+		private DevExpress.XtraBars.BarStaticItem connectionNameItem;
 		private DevExpress.XtraBars.BarStaticItem databaseNameItem;
 		private DevExpress.XtraBars.BarStaticItem serverNameItem;
 		private DevExpress.XtraBars.BarButtonItem undoItem;
@@ -461,7 +461,7 @@ namespace App.Editor
                     default:
                         throw new System.Exception(statusItem.Kind.ToString());
                 };
-                listBoxOpperation(itemText);
+                listBoxOperation(itemText);
             }
             // The maximum equals the item count, so each item is one progress step. With no items,
             // both Maximum and Value are 0.

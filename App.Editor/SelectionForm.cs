@@ -82,20 +82,20 @@ namespace App.Editor
             // added one kind per loop, so the list stays grouped by kind in this fixed order.
             _Catalog = catalog;
 			_catalogObjects = new System.Collections.ArrayList();
-			foreach(__n700465075ea35b78a2bbf441.__n5a49089965e6615eb747aaf7 obect in _Catalog.__n16a8ec9a17fbd721fbb7bc6b())
-				_catalogObjects.Add(new SelectableItem(obect));
-			foreach(__n700465075ea35b78a2bbf441.__ne10ad2d0464cfc7500456771 obect in _Catalog.__n44edf950df85123432d0f53d())
-				_catalogObjects.Add(new SelectableItem(obect));
-			foreach(__n700465075ea35b78a2bbf441.__n016ed15b7cd378adc0387375 obect in _Catalog.__nbbc6667d3dc8096d6d62bece())
-				_catalogObjects.Add(new SelectableItem(obect));
-            foreach(__n700465075ea35b78a2bbf441.__n57cc1436a9f67a66931c3da7 obect in _Catalog.__nd143bf4c83954e228f7bd77b())
-                _catalogObjects.Add(new SelectableItem(obect));
-            foreach(__n700465075ea35b78a2bbf441.__n42f4871ce97ba9bf2c2c1b2a obect in _Catalog.__nce893e2b3e703e332c054ccf())
-				_catalogObjects.Add(new SelectableItem(obect));
-            foreach(__n700465075ea35b78a2bbf441.__nad3f5c989e9affa61431f314 obect in _Catalog.__n2615d5ad928e876765a91e0f())
-				_catalogObjects.Add(new SelectableItem(obect));
-            foreach(__n700465075ea35b78a2bbf441.__nd0742d11aa2d6e200f958eb9 obect in _Catalog.__n99efd213ff7d73bbdf787380())
-                _catalogObjects.Add(new SelectableItem(obect));
+			foreach(__n700465075ea35b78a2bbf441.__n5a49089965e6615eb747aaf7 catalogObject in _Catalog.__n16a8ec9a17fbd721fbb7bc6b())
+				_catalogObjects.Add(new SelectableItem(catalogObject));
+			foreach(__n700465075ea35b78a2bbf441.__ne10ad2d0464cfc7500456771 catalogObject in _Catalog.__n44edf950df85123432d0f53d())
+				_catalogObjects.Add(new SelectableItem(catalogObject));
+			foreach(__n700465075ea35b78a2bbf441.__n016ed15b7cd378adc0387375 catalogObject in _Catalog.__nbbc6667d3dc8096d6d62bece())
+				_catalogObjects.Add(new SelectableItem(catalogObject));
+            foreach(__n700465075ea35b78a2bbf441.__n57cc1436a9f67a66931c3da7 catalogObject in _Catalog.__nd143bf4c83954e228f7bd77b())
+                _catalogObjects.Add(new SelectableItem(catalogObject));
+            foreach(__n700465075ea35b78a2bbf441.__n42f4871ce97ba9bf2c2c1b2a catalogObject in _Catalog.__nce893e2b3e703e332c054ccf())
+				_catalogObjects.Add(new SelectableItem(catalogObject));
+            foreach(__n700465075ea35b78a2bbf441.__nad3f5c989e9affa61431f314 catalogObject in _Catalog.__n2615d5ad928e876765a91e0f())
+				_catalogObjects.Add(new SelectableItem(catalogObject));
+            foreach(__n700465075ea35b78a2bbf441.__nd0742d11aa2d6e200f958eb9 catalogObject in _Catalog.__n99efd213ff7d73bbdf787380())
+                _catalogObjects.Add(new SelectableItem(catalogObject));
 			
 			// The list is filled before the controls are created.
 			InitializeComponent();
